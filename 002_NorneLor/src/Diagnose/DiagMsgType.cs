@@ -1,0 +1,10 @@
+namespace NorneLor.Diagnose
+{
+    public enum DiagMsgType
+    {
+        Error,
+        Warning,
+        Info
+    }
+ 
+}
