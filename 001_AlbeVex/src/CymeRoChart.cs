@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using VersatileSerializing;
+using SOLRALOR.VersatileSerializing;
 
 
 namespace AlbeVex

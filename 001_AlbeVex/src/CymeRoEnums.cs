@@ -89,40 +89,6 @@ namespace AlbeVex
     }
 
     /// <summary>
-    /// The values are above int.MaxValue, so the enum needs uint as its underlying type; success is
-    /// zero.
-    /// </summary>
-    public enum RockyErrorCodes : uint
-    {
-        RY2ERR_DONGELCOUNT_0 = 0xA0100040,
-        RY2ERR_FLUSH_QUEUE = 0xA010000F,
-        RY2ERR_FREE_PREPARSED_DATA = 0xA010000E,
-        RY2ERR_GET_ATTRIBUTES = 0xA010000B,
-        RY2ERR_GET_PREPARSED_DATA = 0xA010000C,
-        RY2ERR_GET_PRODUCT_STRING = 0xA0100012,
-        RY2ERR_GET_SERIAL = 0xA0100011,
-        RY2ERR_GETCAPS = 0xA010000D,
-        RY2ERR_NO_SUCH_DEVICE = 0xA0100001,
-        RY2ERR_NOT_OPENED_DEVICE = 0xA0100002,
-        RY2ERR_OPEN_DEVICE = 0xA0100007,
-        RY2ERR_READ_REPORT = 0xA0100008,
-        RY2ERR_SETUP_DI_CLASS_DEVS = 0xA0100010,
-        RY2ERR_SETUP_DI_GET_DEVICE_INTERFACE_DETAIL = 0xA010000A,
-        RY2ERR_SUCCESS = 0,
-        RY2ERR_TOO_LONG_DEVICE_DETAIL = 0xA0100013,
-        RY2ERR_TOO_LONG_SEED = 0xA0100005,
-        RY2ERR_UNKNOWN_DEVICE = 0xA0100020,
-        RY2ERR_UNKNOWN_ERROR = 0xA010FFFF,
-        RY2ERR_USERID_0 = 0xA0100041,
-        RY2ERR_VERIFY = 0xA0100021,
-        RY2ERR_WRITE_PROTECT = 0xA0100006,
-        RY2ERR_WRITE_REPORT = 0xA0100009,
-        RY2ERR_WRONG_BUFFSIZE = 0xA0100042,
-        RY2ERR_WRONG_INDEX = 0xA0100004,
-        RY2ERR_WRONG_UID = 0xA0100003
-    }
-
-    /// <summary>
     /// Marked serializable so parameter type values can be stored and transported along with the
     /// parameters.
     /// </summary>

@@ -1,5 +1,4 @@
 using NorneLor.Diagnose;
-using NorneLor.Tools;
 using System;
 
 namespace AlbeVex

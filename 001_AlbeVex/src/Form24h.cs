@@ -13,6 +13,7 @@ namespace AlbeVex {
     using System.Xml;
     using NorneLor.Diagnose;
     using ZedGraph;
+    using Label = System.Windows.Forms.Label;
     
 
     public class Form24h:Form {

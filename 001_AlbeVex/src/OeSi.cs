@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using VersatileSerializing;
+using SOLRALOR.VersatileSerializing;
 using NorneLor.Diagnose;
 
 namespace AlbeVex

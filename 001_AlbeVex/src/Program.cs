@@ -8,7 +8,6 @@ using AlbeVex.WCFService;
 using System.ServiceModel;
 using System.Diagnostics;
 using System.IO;
-using NorneLor.Common.Licensing;
 
 namespace AlbeVex
 {

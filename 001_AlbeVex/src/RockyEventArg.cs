@@ -2,9 +2,6 @@ using System;
 using System.Data.SqlClient;
 using NorneLor;
 using NorneLor.Diagnose;
-using NorneLor.Properties;
-using NorneLor.RegDb;
-using NorneLor.Report;
 using AlbeVex.Properties;
 namespace AlbeVex
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using NorneLor.CymeRo;
 using NorneLor.Diagnose;
 
 namespace AlbeVex
