@@ -461,6 +461,7 @@ namespace SOLRALOR.VersatileSerializing
                 {
                     case VSCounterMode.BytesStored:
                     case VSCounterMode.BytesStoredParity:
+                    case VSCounterMode.wByteCount:
                         DeterminedByteCountStored = (ushort)cntValue;
                         break;
                     case VSCounterMode.Entities:
@@ -3723,6 +3724,7 @@ namespace SOLRALOR.VersatileSerializing
                                 switch (vtgBase.AttrField.CounterMode)
                                 {
                                     case VSCounterMode.BytesStored:
+                                    case VSCounterMode.wByteCount:
                                         // Omitted members have no bytes (null) and count 0.
                                         cnt += baMem[x] == null ? 0 : baMem[x].Length;
                                         break;

@@ -1,4 +1,3 @@
-using SOLRALOR.VersatileSerializing.Utility;
 using SOLRALOR.VersatileSerializing.Customizing;
 
 namespace SOLRALOR.VersatileSerializing {

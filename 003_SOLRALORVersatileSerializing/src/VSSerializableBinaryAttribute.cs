@@ -1,6 +1,5 @@
 using System;
 
-using SOLRALOR.VersatileSerializing.Utility;
 using SOLRALOR.VersatileSerializing.Customizing;
 
 namespace SOLRALOR.VersatileSerializing {
@@ -28,6 +27,10 @@ namespace SOLRALOR.VersatileSerializing {
         /// Count entities stored, plus write counter value as parity (see BytesStoredParity)
         /// </summary>
         EntitiesParity,
+        /// <summary>
+        /// Count bytes stored (as BytesStored), held in a word (ushort) counter field
+        /// </summary>
+        wByteCount,
     }
     /// <summary>
     /// Side on which padding is added when data is shorter than the field, or trimmed when it is
@@ -94,6 +97,10 @@ namespace SOLRALOR.VersatileSerializing {
         /// entity count, if given, otherwise ignore everything left)
         /// </summary>
         WriteOnlyUse,
+        /// <summary>
+        /// Neither write nor expect the separator for this field
+        /// </summary>
+        NoUse,
     }
 
     /// <summary>
