@@ -1,6 +1,6 @@
 namespace NorneLor.Communication.Telegrams
 {
-    using Utility;
+    using Utilities;
 
     /// <summary>
     /// Zeichnet die übertragungsform des Telegrams
@@ -18,6 +18,10 @@ namespace NorneLor.Communication.Telegrams
         /// <summary>
         /// Der TelegramType ist ein BYTE-Telegram-Objekt
         /// </summary>
-        Binary
+        Binary,
+        /// <summary>
+        /// UDP-Partner senden BYTE-Telegramme
+        /// </summary>
+        Udp = Binary
     }
 }
