@@ -1,6 +1,7 @@
 using System;
 using System.Net.Mail;
 using System.Net;
+using NorneLor.Diagnose;
 
 namespace AlbeVex.MailEvent
 {
@@ -26,14 +27,26 @@ namespace AlbeVex.MailEvent
         }
 
         /// <summary>
-        /// Only configures an SMTP client with the account's host and credentials; nothing is sent
-        /// and the client is not disposed.
+        /// Sends one mail through the account's host and credentials, from its sender to its
+        /// receiver, naming the event source and its value.
         /// </summary>
         public void SendMail()
         {
-            SmtpClient client = new SmtpClient();
-            client.Host = mailAccount.Host;
-            client.Credentials = new NetworkCredential(mailAccount.User, mailAccount.Password);
+            try
+            {
+                SmtpClient client = new SmtpClient();
+                client.Host = mailAccount.Host;
+                client.Credentials = new NetworkCredential(mailAccount.User, mailAccount.Password);
+
+                MailMessage message = new MailMessage(mailAccount.Sender, mailAccount.Receiver);
+                message.Subject = "Ereignis: " + eventSource.Name;
+                message.Body = string.Format("Ereignisquelle: {0}\r\nWert: {1}", eventSource.Name, eventSource.Value);
+                client.Send(message);
+            }
+            catch (Exception ex)
+            {
+                FileDiagnose.Instance.ReportError("MailEvent.SendMail : " + ex.Message);
+            }
         }
 
         public MailEventSource EventSource
