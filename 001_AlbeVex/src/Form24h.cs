@@ -436,9 +436,9 @@ namespace AlbeVex {
                 if (this.cymeRoCtrl.CymeRoDataSet.tblData24h.Rows.Count == 0) return;
 
                 // The file name is built from the newest plotted time, for example
-                // "<Path24hData>yyyyMMdd_HHmmssData24h.xml". Path24hData must end with a
-                // separator, and a second save with the same MaxTime overwrites the file.
-                string sDatName = string.Format("{0}{1}Data24h.xml",this.cymeRoCtrl.Path24hData, this.chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                // "<Path24hData>/yyyyMMdd_HHmmssData24h.xml"; a second save with the same MaxTime
+                // overwrites the file.
+                string sDatName = Path.Combine(this.cymeRoCtrl.Path24hData, this.chart.MaxTime.ToString("yyyyMMdd_HHmmss") + "Data24h.xml");
                 this.cymeRoCtrl.CymeRoDataSet.tblData24h.WriteXml(sDatName);
             } catch(Exception ex) {
                 FileDiagnose.Instance.ReportError("Exception in Form24h.Data24hSaveToFile :" + ex.Message);
@@ -882,7 +882,7 @@ namespace AlbeVex {
             try {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.InitialDirectory = this.cymeRoCtrl.Path24hData;
-                sfd.FileName = string.Format("{0}{1}Data24h.xml",this.cymeRoCtrl.Path24hData, this.chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                sfd.FileName = Path.Combine(this.cymeRoCtrl.Path24hData, this.chart.MaxTime.ToString("yyyyMMdd_HHmmss") + "Data24h.xml");
                 if (sfd.ShowDialog() == DialogResult.OK) {
                     this.cymeRoCtrl.CymeRoDataSet.tblData24h.WriteXml(sfd.FileName);
                 }

@@ -344,8 +344,7 @@ namespace AlbeVex
                 aDlg.InitialDirectory = cymeRoCtrl.PathLogData;
                 // The suggested name follows the same timestamp pattern as OnLogDataSaveToFile, so
                 // both save paths produce comparable names.
-                aDlg.FileName = string.Format(@"{0}{1}LogData.xml", cymeRoCtrl.PathLogData,
-                                              chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                aDlg.FileName = Path.Combine(cymeRoCtrl.PathLogData, chart.MaxTime.ToString("yyyyMMdd_HHmmss") + "LogData.xml");
                 if (aDlg.ShowDialog() == DialogResult.OK)
                 {
                     cymeRoCtrl.CymeRoDataSet.tblDataLog.WriteXml(aDlg.FileName);
@@ -866,8 +865,7 @@ namespace AlbeVex
                 // The file name is built from the chart's newest timestamp, for example
                 // 20240131_235900LogData.xml under PathLogData; two saves with the same MaxTime
                 // write to the same file.
-                string fileName = string.Format(@"{0}{1}LogData.xml", cymeRoCtrl.PathLogData,
-                                                chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                string fileName = Path.Combine(cymeRoCtrl.PathLogData, chart.MaxTime.ToString("yyyyMMdd_HHmmss") + "LogData.xml");
                 cymeRoCtrl.CymeRoDataSet.tblDataLog.WriteXml(fileName);
             }
             catch (Exception aException)

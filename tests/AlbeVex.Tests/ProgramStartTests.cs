@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AlbeVex.Tests
+{
+    public class ProgramStartTests
+    {
+        static readonly Assembly Asm = typeof(CymeRoControl).Assembly;
+        internal static readonly Type Prg = Asm.GetType("AlbeVex.PrgAlbeVex");
+        internal static readonly ApplicationSettingsBase Settings =
+            (ApplicationSettingsBase)Asm.GetType("AlbeVex.Properties.Settings").GetProperty("Default").GetValue(null);
+        internal static readonly string Dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "AlbeVex");
+        internal static readonly string Wmf = Path.Combine(Dir, "Schema", "400101.wmf");
+
+        internal static object Field(object owner, string name)
+        {
+            const BindingFlags all = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+            return owner is Type t ? t.GetField(name, all).GetValue(null) : owner.GetType().GetField(name, all).GetValue(owner);
+        }
+
+        internal static void Click(object owner, string item) => ((ToolStripItem)Field(owner, item)).PerformClick();
+
+        /// <summary>
+        /// Runs the program's own MyMain (Init, main window, CleanUp). Each modal window goes to
+        /// onModal, or is closed (the port picker thus cancelled: no port is opened). Once the main
+        /// window is up, body runs, then the program is ended through Programm / Beenden.
+        /// Returns the type names of the modal windows seen.
+        /// </summary>
+        internal static List<string> RunProgram(Action<FrmAlbeVex> body, Action<Form> onModal = null)
+        {
+            Settings["ComPort"] = "";
+            Settings.Save();
+            // the install copy of the schema needs <exe>/Schema, which the test runner lacks
+            if (!File.Exists(Wmf))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Wmf));
+                File.Copy(Path.Combine(Path.GetDirectoryName(Asm.Location), "Schema", "400101.wmf"), Wmf);
+            }
+            List<Form> seen = new List<Form>();
+            bool started = false;
+            int quiet = 0;
+            Exception failure = null;
+            // Mono fires no timer again while its Tick runs, so the body (which may open modal
+            // windows) and the closer run on timers of their own. The body waits for three quiet
+            // ticks, so the main window's Load (port picker, then a message) has ended.
+            Timer closer = new Timer { Interval = 100 }, runner = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && !seen.Contains(f));
+                if (modal == null)
+                    return;
+                seen.Add(modal);
+                quiet = 0;
+                if (onModal != null && modal is FormSettings)
+                    onModal(modal);
+                else
+                    modal.Close();
+            };
+            runner.Tick += (s, e) =>
+            {
+                FrmAlbeVex main = (FrmAlbeVex)Field(Prg, "frmMain");
+                if (main == null || !main.Visible || Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                    quiet = 0;
+                if (started || ++quiet < 3)
+                    return;
+                started = true;
+                try
+                {
+                    body(main);
+                }
+                catch (Exception ex)
+                {
+                    failure = ex;
+                }
+                Click(main, "beendenToolStripMenuItem");
+            };
+            closer.Start();
+            runner.Start();
+            try
+            {
+                Prg.GetMethod("MyMain", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                closer.Dispose();
+                runner.Dispose();
+            }
+            Assert.True(started, "main window never came up");
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
+            return seen.Select(f => f.GetType().Name).ToList();
+        }
+
+        [Fact]
+        public void StartsProfessionalAndSavesOnExit()
+        {
+            string configBin = Path.Combine(Dir, "config.bin");
+            string dataFile = Path.Combine(Dir, "cymeRoData.xml");
+            string rating = null, title = null;
+            bool[] enabled = null;
+            bool mailMenu = true;
+            List<string> modals = RunProgram(main =>
+            {
+                Assert.Same(Field(Prg, "CymeroCtrl"), Field(main, "_cymeRoCtrl"));
+                rating = ((OeSi)Field(Prg, "oeSi")).Rating.ToString();
+                title = main.Text;
+                enabled = new[] { "tsBtnHk", "tsBtnTables", "tsBtn24h", "tsBtnLogging", "tsBtnSchema", "mnuSettings" }
+                    .Select(n => ((ToolStripItem)Field(main, n)).Enabled).ToArray();
+                mailMenu = ((ToolStripItem)Field(main, "mnuMailEventDef")).Available;
+                // both come back from memory on exit
+                File.Delete(configBin);
+                File.Delete(dataFile);
+            });
+            // no valid port stored: the picker asks, is cancelled, and a message says so
+            Assert.Equal(new[] { "SeriellSettingFrm", "MessageBoxForm" }, modals);
+            Assert.Equal("Professional", rating);
+            Assert.EndsWith(" - Professional", title);
+            Assert.All(enabled, Assert.True);
+            Assert.False(mailMenu);
+            Assert.True(File.Exists(configBin));
+            CymeRoDataSet back = new CymeRoDataSet();
+            back.ReadXml(dataFile);
+            Assert.Equal(551, back.tblParameter.Rows.Count);
+        }
+    }
+}
