@@ -223,6 +223,13 @@ namespace AlbeVex
                 // Drops bytes buffered before opening, so the first event holds only fresh data.
                 // If Open fails, the failure is logged and the port stays closed.
                 this.serialPort.DiscardInBuffer(); //descartar antes de comenzar
+                // Mono never raises DataReceived, so there a thread polls the port instead.
+                if (Type.GetType("Mono.Runtime") != null && this.pollThread == null)
+                {
+                    this.pollThread = new System.Threading.Thread(PollReceive);
+                    this.pollThread.IsBackground = true;
+                    this.pollThread.Start();
+                }
             }
             catch (Exception ex)
             {
@@ -231,6 +238,32 @@ namespace AlbeVex
                                     ex.Message);
             }
         }   //fin metodo Open
+
+        private System.Threading.Thread pollThread;
+
+        /// <summary>
+        /// Under Mono: calls the DataReceived handler whenever bytes wait on the open port, until
+        /// Dispose.
+        /// </summary>
+        private void PollReceive()
+        {
+            while (!this.disposed)
+            {
+                try
+                {
+                    if (this.serialPort.IsOpen && this.serialPort.BytesToRead > 0)
+                        serialPort_DataReceived(this.serialPort, null);
+                    else
+                        System.Threading.Thread.Sleep(10);
+                }
+                catch (Exception ex)
+                {
+                    Diagnose lDiagnose = global::NorneLor.Diagnose.FileDiagnose.Instance;
+                    lDiagnose.ReportError("Exception in SerialPortGarderia.PollReceive :" +
+                                        ex.Message);
+                }
+            }
+        }
 
         //----------------------------------------------------------------------- 
         public string ReadExisting()
