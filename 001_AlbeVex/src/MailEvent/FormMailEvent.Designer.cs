@@ -29,6 +29,8 @@ namespace AlbeVex.MailEvent
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
+            this.tsMail = new System.Windows.Forms.ToolStrip();
+            this.tsBtnNew = new System.Windows.Forms.ToolStripButton();
             this.tabMail = new System.Windows.Forms.TabControl();
             this.tbpgMailAccount = new System.Windows.Forms.TabPage();
             this.dgvMailAccount = new System.Windows.Forms.DataGridView();
@@ -55,6 +57,7 @@ namespace AlbeVex.MailEvent
             this.sourceInhibitTimeDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bsMailEventSource = new System.Windows.Forms.BindingSource(this.components);
             this.cymeRoDataSet = new AlbeVex.CymeRoDataSet();
+            this.tsMail.SuspendLayout();
             this.tabMail.SuspendLayout();
             this.tbpgMailAccount.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvMailAccount)).BeginInit();
@@ -68,16 +71,33 @@ namespace AlbeVex.MailEvent
             ((System.ComponentModel.ISupportInitialize)(this.cymeRoDataSet)).BeginInit();
             this.SuspendLayout();
             // 
+            // tsMail
+            // 
+            this.tsMail.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsBtnNew});
+            this.tsMail.Location = new System.Drawing.Point(0, 0);
+            this.tsMail.Name = "tsMail";
+            this.tsMail.Size = new System.Drawing.Size(684, 25);
+            this.tsMail.TabIndex = 1;
+            // 
+            // tsBtnNew
+            // 
+            this.tsBtnNew.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsBtnNew.Name = "tsBtnNew";
+            this.tsBtnNew.Size = new System.Drawing.Size(32, 22);
+            this.tsBtnNew.Text = "Neu";
+            this.tsBtnNew.Click += new System.EventHandler(this.OnNewRow);
+            // 
             // tabMail
             // 
             this.tabMail.Controls.Add(this.tbpgMailAccount);
             this.tabMail.Controls.Add(this.tbpgMailEvent);
             this.tabMail.Controls.Add(this.tbpgMailEventSource);
             this.tabMail.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabMail.Location = new System.Drawing.Point(0, 0);
+            this.tabMail.Location = new System.Drawing.Point(0, 25);
             this.tabMail.Name = "tabMail";
             this.tabMail.SelectedIndex = 0;
-            this.tabMail.Size = new System.Drawing.Size(684, 311);
+            this.tabMail.Size = new System.Drawing.Size(684, 286);
             this.tabMail.TabIndex = 0;
             // 
             // tbpgMailAccount
@@ -85,13 +105,14 @@ namespace AlbeVex.MailEvent
             this.tbpgMailAccount.Controls.Add(this.dgvMailAccount);
             this.tbpgMailAccount.Location = new System.Drawing.Point(4, 22);
             this.tbpgMailAccount.Name = "tbpgMailAccount";
-            this.tbpgMailAccount.Size = new System.Drawing.Size(676, 285);
+            this.tbpgMailAccount.Size = new System.Drawing.Size(676, 260);
             this.tbpgMailAccount.TabIndex = 0;
             this.tbpgMailAccount.Text = "Konten";
             this.tbpgMailAccount.UseVisualStyleBackColor = true;
             // 
             // dgvMailAccount
             // 
+            this.dgvMailAccount.AllowUserToAddRows = false;
             this.dgvMailAccount.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvMailAccount.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.accountIdDataGridViewTextBoxColumn,
@@ -104,10 +125,9 @@ namespace AlbeVex.MailEvent
             this.dgvMailAccount.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvMailAccount.Location = new System.Drawing.Point(0, 0);
             this.dgvMailAccount.Name = "dgvMailAccount";
-            this.dgvMailAccount.Size = new System.Drawing.Size(676, 285);
+            this.dgvMailAccount.Size = new System.Drawing.Size(676, 260);
             this.dgvMailAccount.TabIndex = 0;
             this.dgvMailAccount.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.OnPwFormatting);
-            this.dgvMailAccount.CellParsing += new System.Windows.Forms.DataGridViewCellParsingEventHandler(this.OnPwParsing);
             // 
             // accountIdDataGridViewTextBoxColumn
             // 
@@ -132,6 +152,7 @@ namespace AlbeVex.MailEvent
             this.accountPwDataGridViewTextBoxColumn.DataPropertyName = "accountPw";
             this.accountPwDataGridViewTextBoxColumn.HeaderText = "accountPw";
             this.accountPwDataGridViewTextBoxColumn.Name = "accountPwDataGridViewTextBoxColumn";
+            this.accountPwDataGridViewTextBoxColumn.ValueType = typeof(string);
             // 
             // accountSenderDataGridViewTextBoxColumn
             // 
@@ -155,13 +176,14 @@ namespace AlbeVex.MailEvent
             this.tbpgMailEvent.Controls.Add(this.dgvMailEvent);
             this.tbpgMailEvent.Location = new System.Drawing.Point(4, 22);
             this.tbpgMailEvent.Name = "tbpgMailEvent";
-            this.tbpgMailEvent.Size = new System.Drawing.Size(676, 285);
+            this.tbpgMailEvent.Size = new System.Drawing.Size(676, 260);
             this.tbpgMailEvent.TabIndex = 1;
             this.tbpgMailEvent.Text = "Ereignisse";
             this.tbpgMailEvent.UseVisualStyleBackColor = true;
             // 
             // dgvMailEvent
             // 
+            this.dgvMailEvent.AllowUserToAddRows = false;
             this.dgvMailEvent.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvMailEvent.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.eventIdDataGridViewTextBoxColumn,
@@ -171,7 +193,7 @@ namespace AlbeVex.MailEvent
             this.dgvMailEvent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvMailEvent.Location = new System.Drawing.Point(0, 0);
             this.dgvMailEvent.Name = "dgvMailEvent";
-            this.dgvMailEvent.Size = new System.Drawing.Size(676, 285);
+            this.dgvMailEvent.Size = new System.Drawing.Size(676, 260);
             this.dgvMailEvent.TabIndex = 0;
             // 
             // eventIdDataGridViewTextBoxColumn
@@ -202,13 +224,14 @@ namespace AlbeVex.MailEvent
             this.tbpgMailEventSource.Controls.Add(this.dgvMailEventSource);
             this.tbpgMailEventSource.Location = new System.Drawing.Point(4, 22);
             this.tbpgMailEventSource.Name = "tbpgMailEventSource";
-            this.tbpgMailEventSource.Size = new System.Drawing.Size(676, 285);
+            this.tbpgMailEventSource.Size = new System.Drawing.Size(676, 260);
             this.tbpgMailEventSource.TabIndex = 2;
             this.tbpgMailEventSource.Text = "Ereignisquellen";
             this.tbpgMailEventSource.UseVisualStyleBackColor = true;
             // 
             // dgvMailEventSource
             // 
+            this.dgvMailEventSource.AllowUserToAddRows = false;
             this.dgvMailEventSource.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvMailEventSource.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.sourceIdDataGridViewTextBoxColumn,
@@ -221,7 +244,7 @@ namespace AlbeVex.MailEvent
             this.dgvMailEventSource.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvMailEventSource.Location = new System.Drawing.Point(0, 0);
             this.dgvMailEventSource.Name = "dgvMailEventSource";
-            this.dgvMailEventSource.Size = new System.Drawing.Size(676, 285);
+            this.dgvMailEventSource.Size = new System.Drawing.Size(676, 260);
             this.dgvMailEventSource.TabIndex = 0;
             // 
             // sourceIdDataGridViewTextBoxColumn
@@ -276,9 +299,12 @@ namespace AlbeVex.MailEvent
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(684, 311);
             this.Controls.Add(this.tabMail);
+            this.Controls.Add(this.tsMail);
             this.Name = "FormMailEvent";
             this.Text = "E-Mail Ereignisse";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
+            this.tsMail.ResumeLayout(false);
+            this.tsMail.PerformLayout();
             this.tabMail.ResumeLayout(false);
             this.tbpgMailAccount.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvMailAccount)).EndInit();
@@ -291,11 +317,14 @@ namespace AlbeVex.MailEvent
             ((System.ComponentModel.ISupportInitialize)(this.bsMailEventSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cymeRoDataSet)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
         #endregion
 
+        private System.Windows.Forms.ToolStrip tsMail;
+        private System.Windows.Forms.ToolStripButton tsBtnNew;
         private System.Windows.Forms.TabControl tabMail;
         private System.Windows.Forms.TabPage tbpgMailAccount;
         private System.Windows.Forms.DataGridView dgvMailAccount;

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using NorneLor.Diagnose;
@@ -22,10 +23,29 @@ namespace AlbeVex.MailEvent
                 bsMailAccount.DataSource = PrgAlbeVex.CymeroCtrl.CymeRoDataSet;
                 bsMailEvent.DataSource = PrgAlbeVex.CymeroCtrl.CymeRoDataSet;
                 bsMailEventSource.DataSource = PrgAlbeVex.CymeroCtrl.CymeRoDataSet;
+                PrgAlbeVex.CymeroCtrl.CymeRoDataSet.tblMailAccount.ColumnChanging += OnAccountColumnChanging;
             }
             catch (Exception ex)
             {
                 FileDiagnose.Instance.ReportError("FormMailEvent.FormMailEvent : " + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Neue Zeile in der Tabelle der gewählten Registerkarte anlegen. Die Grids haben keine
+        /// Anfügezeile: unter Mono legt sie beim Anklicken zwei Zeilen an und scheitert dann an
+        /// den Pflichtfeldern.
+        /// </summary>
+        private void OnNewRow(object sender, EventArgs e)
+        {
+            try
+            {
+                BindingSource[] sources = { bsMailAccount, bsMailEvent, bsMailEventSource };
+                sources[tabMail.SelectedIndex].AddNew();
+            }
+            catch (Exception ex)
+            {
+                FileDiagnose.Instance.ReportError("FormMailEvent.OnNewRow : " + ex.Message);
             }
         }
 
@@ -40,6 +60,7 @@ namespace AlbeVex.MailEvent
                 bsMailAccount.EndEdit();
                 bsMailEvent.EndEdit();
                 bsMailEventSource.EndEdit();
+                PrgAlbeVex.CymeroCtrl.CymeRoDataSet.tblMailAccount.ColumnChanging -= OnAccountColumnChanging;
             }
             catch (Exception ex)
             {
@@ -69,19 +90,18 @@ namespace AlbeVex.MailEvent
         /// <summary>
         /// eingegebenes Passwort als byte[] in accountPw ablegen
         /// </summary>
-        private void OnPwParsing(object sender, DataGridViewCellParsingEventArgs e)
+        private void OnAccountColumnChanging(object sender, DataColumnChangeEventArgs e)
         {
             try
             {
-                if (e.ColumnIndex == accountPwDataGridViewTextBoxColumn.Index && e.Value is string)
+                if (e.Column.ColumnName == "accountPw" && e.ProposedValue is string)
                 {
-                    e.Value = Encoding.UTF8.GetBytes((string)e.Value);
-                    e.ParsingApplied = true;
+                    e.ProposedValue = Encoding.UTF8.GetBytes((string)e.ProposedValue);
                 }
             }
             catch (Exception ex)
             {
-                FileDiagnose.Instance.ReportError("FormMailEvent.OnPwParsing : " + ex.Message);
+                FileDiagnose.Instance.ReportError("FormMailEvent.OnAccountColumnChanging : " + ex.Message);
             }
         }
     }
