@@ -56,9 +56,6 @@ namespace AlbeVex
 		{
 			try
 			{
-				//für Test: Massenserialisierung schon mal beim Start unterlassen
-				Properties.Settings.Default.testVersatileSerialisation = false;
-
 				StartupFrm = new FormProgress();
 				StartupFrm.Text = "ÖkotempStudio 2008 wird gestartet...";
 				StartupFrm.pbMain.Visible = false;
@@ -66,6 +63,9 @@ namespace AlbeVex
 				// Init catches its own exceptions, so a failure there leaves frmMain possibly null
 				// and Application.Run then throws into the catch below.
 				Init();
+				//für Test: Massenserialisierung schon mal beim Start unterlassen
+				// (after Init: on a new version FrmAlbeVex upgrades the settings, which reloads them)
+				Properties.Settings.Default.testVersatileSerialisation = false;
                 Application.DoEvents();
 				Application.Run(frmMain);
 				// Runs only after the main window has closed; an exception earlier skips it, so

@@ -105,9 +105,13 @@ namespace AlbeVex.Tests
             string dataFile = Path.Combine(Dir, "cymeRoData.xml");
             string rating = null, title = null;
             bool[] enabled = null;
-            bool mailMenu = true;
+            bool mailMenu = true, testDecoder = true;
+            // a first start of this version: FrmAlbeVex upgrades (reloads) the settings
+            Settings["ApplicationVersion"] = "---";
+            Settings["testVersatileSerialisation"] = true;
             List<string> modals = RunProgram(main =>
             {
+                testDecoder = (bool)Settings["testVersatileSerialisation"];
                 Assert.Same(Field(Prg, "CymeroCtrl"), Field(main, "_cymeRoCtrl"));
                 rating = ((OeSi)Field(Prg, "oeSi")).Rating.ToString();
                 title = main.Text;
@@ -124,7 +128,11 @@ namespace AlbeVex.Tests
             Assert.EndsWith(" - Professional", title);
             Assert.All(enabled, Assert.True);
             Assert.False(mailMenu);
+            Assert.False(testDecoder);
             Assert.True(File.Exists(configBin));
+            // the upgraded version mark is only in memory until CleanUp saves the settings
+            Settings.Reload();
+            Assert.Equal(Asm.GetName().Version.ToString(), Settings["ApplicationVersion"]);
             CymeRoDataSet back = new CymeRoDataSet();
             back.ReadXml(dataFile);
             Assert.Equal(551, back.tblParameter.Rows.Count);
