@@ -71,12 +71,12 @@ namespace AlbeVex
       }
 
     /// <summary>
-    /// Returns a fresh zeroed 96-byte array on every call and does not reflect any of the stored
-    /// readings.
+    /// Returns a fresh zeroed 97-byte array (the length Update reads) on every call and does not
+    /// reflect any of the stored readings.
     /// </summary>
     public byte[] GetBuffer()
       {
-      byte[] Buffer = new byte[96];
+      byte[] Buffer = new byte[97];
       return Buffer;
       }
 

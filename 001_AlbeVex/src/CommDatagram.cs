@@ -134,12 +134,12 @@ namespace AlbeVex
 		}
 	}
 
-	[VSSerializableContainer(IdHeader = 0x05)]
+	[VSSerializableContainer(IdHeader = (byte)0x05)]
 	public class CommandToken : CommandBase
 	{
 	}
 	
-	[VSSerializableContainer(IdHeader = 0x64)]
+	[VSSerializableContainer(IdHeader = (byte)0x64)]
 	public class CommandCurrentData : CommandBase
 	{
 		[VSSerializableBinary(100, BigEndian=true)]
@@ -189,7 +189,7 @@ namespace AlbeVex
         public byte EEM = 0;
 	}
 
-	[VSSerializableContainer(IdHeader = 0x79)]
+	[VSSerializableContainer(IdHeader = (byte)0x79)]
 	public class CommandParameterRd : CommandBase
 	{
 		[VSSerializableBinary(100, BigEndian = true)]
@@ -203,12 +203,12 @@ namespace AlbeVex
         public byte[] ParameterByte;
 	}
 
-	[VSSerializableContainer(IdHeader = 0x7a)]
+	[VSSerializableContainer(IdHeader = (byte)0x7a)]
 	public class CommandParameterWr : CommandBase
 	{
 	}
 
-    [VSSerializableContainer(IdHeader = 0x6e)]
+    [VSSerializableContainer(IdHeader = (byte)0x6e)]
     public class CommandData24 : CommandBase
     {
         /// <summary>
@@ -218,7 +218,7 @@ namespace AlbeVex
         public CommandData24one[] data;
     }
 
-    [VSSerializableContainer(IdHeader = 0xff)]
+    [VSSerializableContainer(IdHeader = (byte)0xff)]
     public class CommandData24one : CommandBase
     {
         [VSSerializableBinary(200)]
