@@ -138,27 +138,23 @@ namespace AlbeVex.Tests
         [Fact]
         public void ParamRequestReadsTheControllerAndAnswersWithAllParameters()
         {
-            CymeRoControl ctrl = shared.Value;
-            var device = new Parameter();
-            device[7] = 1234;
-            device[200] = 77;
-            // the controller's answer frame, built as CymeRoCmdManager.ParamRdAnswerSim does
-            var answer = new CymeRoCmd { Destination = 5, Source = 1, Indicator = CmdIndicator.Answer, Cmd = CmdNo.ParamCymeRoRd };
-            answer.Write(device.Buffer, 0, device.Buffer.Length);
-            answer.DoComplete();
-            Exchange(ctrl, new TlgParamReq(false), (client, queued) =>
+            using (var line = new StandInLine())
+            using (CymeRoControl ctrl = NewControl())
             {
-                Task task = queued();
-                Assert.Equal(TaskType.ReadParameter, task.Type);
-                // as CymeRoControl.DoWork completes the task when the answer has arrived
-                ctrl.Parameter.Update(ref answer);
-                task.ProcessDoneEvent();
-                byte[] b = Receive(client);
-                Assert.Equal(Parameter.ParameterCnt, BitConverter.ToUInt16(b, 8));
-                var tlg = new TlgParam(b, false);
-                Assert.Equal(1234, tlg.Parameter[7]);
-                Assert.Equal(77, tlg.Parameter[200]);
-            });
+                ctrl.SerialPort.PortName = line.PcPort;
+                ctrl.Start();
+                ctrl.Parameter[478] = 0;
+                Exchange(ctrl, new TlgParamReq(false), (client, queued) =>
+                {
+                    client.Client.ReceiveTimeout = 15000;
+                    byte[] b = Receive(client);
+                    Assert.Equal(Parameter.ParameterCnt, BitConverter.ToUInt16(b, 8));
+                    var tlg = new TlgParam(b, false);
+                    // the stand-in's logging interval and boiler mode, read over the line
+                    Assert.Equal(60, tlg.Parameter[478]);
+                    Assert.Equal(3, tlg.Parameter[138]);
+                });
+            }
         }
 
         [Fact]

@@ -1,0 +1,173 @@
+using System;
+using System.Configuration;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AlbeVex.Tests
+{
+    // The program's controller classes on a pty line, with the stand-in (or the project's own
+    // CymeRoSimulation) on the other end; settings are set in this process only, never saved.
+    public class ControllerLineTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        static ApplicationSettingsBase Settings =>
+            (ApplicationSettingsBase)typeof(CymeRoControl).Assembly.GetType("AlbeVex.Properties.Settings").GetProperty("Default").GetValue(null);
+
+        static object Field(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
+
+        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+
+        static CymeRoControl Started(StandInLine line)
+        {
+            var ctrl = new CymeRoControl();
+            ctrl.SerialPort.PortName = line.PcPort;
+            ctrl.Start();
+            return ctrl;
+        }
+
+        // The main window as PrgAlbeVex.Init makes it, shown without FrmAlbeVex_Load (its port dialog
+        // offers /dev/ttyS* only; the test has started the line).
+        static FrmAlbeVex MainWindow(CymeRoControl ctrl)
+        {
+            typeof(CymeRoControl).Assembly.GetType("AlbeVex.PrgAlbeVex").GetField("CymeroCtrl").SetValue(null, ctrl);
+            var form = new FrmAlbeVex();
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FrmAlbeVex_Load");
+            form.Show();
+            return form;
+        }
+
+        // Mono's X11 driver keeps the keyboard state that Control.ModifierKeys reads.
+        static void HoldCtrl(bool down)
+        {
+            object kb = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Keyboard", Any).GetValue(null);
+            ((byte[])Field(kb, "key_state_table"))[(int)Keys.ControlKey] = (byte)(down ? 0x80 : 0);
+        }
+
+        static void Mouse(Control c, string what, int x, int y) =>
+            typeof(Control).GetMethod(what, Any).Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+
+        [Fact]
+        public void SchemaShowsLiveValuesAndKeepsAnElementMovedWithCtrl()
+        {
+            string schema = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), Guid.NewGuid().ToString("N") + ".wmf");
+            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(FormActualData).Assembly.Location), "Schema", "400101.wmf"), schema);
+            using (var line = new StandInLine())
+            using (var ctrl = Started(line))
+            using (var main = MainWindow(ctrl))
+            {
+                Settings["SchemaName"] = schema;
+                Call(main, "OnActualData", main, EventArgs.Empty);   // toolbar "Schema"
+                var form = (FormActualData)Field(main, "_fActualData");
+                var t1 = (Label)Field(form, "lblT1");
+                Assert.True(StandInLine.WaitFor(() => ctrl.ActualData.SpezWaermekap == 4.2 && t1.Text == string.Format("T1 {0} [°C]", ctrl.ActualData.Temperaturen[0]), 15));
+
+                var pb = (PictureBox)Field(form, "pbSchema");
+                HoldCtrl(true);
+                Mouse(t1, "OnMouseDown", 2, 2);
+                Mouse(pb, "OnMouseMove", 120, 140);
+                HoldCtrl(false);
+                Mouse(pb, "OnMouseMove", 300, 300);
+                Assert.Equal(new Point(120, 140) + (Size)pb.Location, t1.Location);
+                form.Close();
+
+                Call(main, "OnActualData", main, EventArgs.Empty);
+                form = (FormActualData)Field(main, "_fActualData");
+                Assert.Equal(t1.Location, ((Label)Field(form, "lblT1")).Location);
+                form.Close();
+                ctrl.SyncControl = null;
+            }
+        }
+
+        // The 3-min reset timer's handler is called directly instead of waiting, and the controller's
+        // 20 s of silence (maxActionTime) is cut to 2 s.
+        [Fact]
+        public void LineGoesOnlineWithTheControllerAndOfflineWithAResetWhenItStops()
+        {
+            using (var line = new StandInLine())
+            using (var ctrl = Started(line))
+            using (var main = MainWindow(ctrl))
+            {
+                Settings["ComPort"] = line.PcPort;
+                var status = (ToolStripStatusLabel)Field(main, "stlblLineStatus");
+                var timer = (System.Timers.Timer)Field(main, "_cymeroCtrlResetTimer");
+                Assert.True(StandInLine.WaitFor(() => status.Text == "Online", 10));
+
+                ctrl.GetType().GetField("maxActionTime", Any).SetValue(ctrl, 2);
+                line.StopStandIn();
+                Assert.True(StandInLine.WaitFor(() => status.Text == "Offline", 10));
+                Assert.True(timer.Enabled);
+                // the controller's own timeout may reset it too, on its thread
+                int caller = Thread.CurrentThread.ManagedThreadId;
+                bool reset = false;
+                ctrl.OnReset += (s, e) => reset |= Thread.CurrentThread.ManagedThreadId == caller;
+                Call(main, "CymeroCtrlResetTimerElapsed", timer, null);
+                Assert.True(reset);
+
+                line.StartStandIn();
+                Assert.True(StandInLine.WaitFor(() => status.Text == "Online", 10));
+                Assert.False(timer.Enabled);
+                ctrl.SyncControl = null;
+            }
+        }
+
+        [Fact]
+        public void AlternativeDecoderReadsLiveDataAndParametersFromTheController()
+        {
+            Settings["testVersatileSerialisation"] = true;
+            try
+            {
+                using (var line = new StandInLine())
+                using (var ctrl = Started(line))
+                {
+                    ctrl.Parameter[478] = 0;
+                    Task read = ctrl.ReadParameter();
+                    Assert.True(StandInLine.WaitFor(() => read.DoneTime != default(DateTime) && ctrl.ActualData.SpezWaermekap == 4.2, 15));
+                    Assert.Equal(60, ctrl.Parameter[478]);
+                    Assert.True(ctrl.IsOnline);
+                }
+            }
+            finally
+            {
+                Settings["testVersatileSerialisation"] = false;
+            }
+        }
+
+        // FrmAlbeVex.UpgradeSettings runs Settings.Upgrade() on the first start (ApplicationVersion
+        // "---"), after PrgAlbeVex.MyMain has switched the alternative decoder off.
+        [Fact]
+        public void FirstStartKeepsTheAlternativeDecoderOff()
+        {
+            Settings["ApplicationVersion"] = "---";
+            Settings["testVersatileSerialisation"] = false;
+            using (var ctrl = new CymeRoControl())
+            using (MainWindow(ctrl))
+                Assert.False((bool)Settings["testVersatileSerialisation"]);
+        }
+
+        [Fact]
+        public void SimulationHandsTheControllerTokenLiveDataAndParameters()
+        {
+            using (var line = new StandInLine(startStandIn: false))
+            using (var sim = new CymeRoSimulation())
+            {
+                sim.SerialPort.PortName = line.DevPort;
+                sim.Parameter[478] = 90;
+                sim.Start();
+                using (var ctrl = Started(line))
+                {
+                    var data = new Task(TaskType.ReadData);
+                    ctrl.AddTask(data);
+                    Task read = ctrl.ReadParameter();
+                    Assert.True(StandInLine.WaitFor(() => data.DoneTime != default(DateTime) && read.DoneTime != default(DateTime), 15));
+                    Assert.Equal(4 + 97, data.Cmd.MsgLen);
+                    Assert.Equal(90, ctrl.Parameter[478]);
+                }
+            }
+        }
+    }
+}
