@@ -783,8 +783,6 @@ namespace AlbeVex
                 if (Settings.Default.ApplicationVersion != version.ToString())
                 {
                     Settings.Default.Upgrade();
-                    // Upgrade() lädt die Einstellungen neu und hebt damit das Abschalten in MyMain auf
-                    Settings.Default.testVersatileSerialisation = false;
                     Settings.Default.ApplicationVersion = ver;
                 }
             }

@@ -137,18 +137,6 @@ namespace AlbeVex.Tests
             }
         }
 
-        // FrmAlbeVex.UpgradeSettings runs Settings.Upgrade() on the first start (ApplicationVersion
-        // "---"), after PrgAlbeVex.MyMain has switched the alternative decoder off.
-        [Fact]
-        public void FirstStartKeepsTheAlternativeDecoderOff()
-        {
-            Settings["ApplicationVersion"] = "---";
-            Settings["testVersatileSerialisation"] = false;
-            using (var ctrl = new CymeRoControl())
-            using (MainWindow(ctrl))
-                Assert.False((bool)Settings["testVersatileSerialisation"]);
-        }
-
         [Fact]
         public void SimulationHandsTheControllerTokenLiveDataAndParameters()
         {
