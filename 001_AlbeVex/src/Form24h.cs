@@ -435,10 +435,10 @@ namespace AlbeVex {
                 // An empty table writes no file.
                 if (this.cymeRoCtrl.CymeRoDataSet.tblData24h.Rows.Count == 0) return;
 
-                // The file name is built from the newest plotted time, for example
-                // "<Path24hData>yyyyMMdd_HHmmssData24h.xml". Path24hData must end with a
-                // separator, and a second save with the same MaxTime overwrites the file.
-                string sDatName = string.Format("{0}{1}Data24h.xml",this.cymeRoCtrl.Path24hData, this.chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                // The file name is built from the newest record, for example
+                // "<Path24hData>/yyyyMMdd_HHmmssData24h.xml" (On24hDoneEvent saves before the chart
+                // is filled); a second save with the same newest record overwrites the file.
+                string sDatName = Path.Combine(this.cymeRoCtrl.Path24hData, Convert.ToDateTime(this.cymeRoCtrl.CymeRoDataSet.tblData24h.Compute("Max(logTimeStamp)", null)).ToString("yyyyMMdd_HHmmss") + "Data24h.xml");
                 this.cymeRoCtrl.CymeRoDataSet.tblData24h.WriteXml(sDatName);
             } catch(Exception ex) {
                 FileDiagnose.Instance.ReportError("Exception in Form24h.Data24hSaveToFile :" + ex.Message);
@@ -882,7 +882,7 @@ namespace AlbeVex {
             try {
                 SaveFileDialog sfd = new SaveFileDialog();
                 sfd.InitialDirectory = this.cymeRoCtrl.Path24hData;
-                sfd.FileName = string.Format("{0}{1}Data24h.xml",this.cymeRoCtrl.Path24hData, this.chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                sfd.FileName = Path.Combine(this.cymeRoCtrl.Path24hData, this.chart.MaxTime.ToString("yyyyMMdd_HHmmss") + "Data24h.xml");
                 if (sfd.ShowDialog() == DialogResult.OK) {
                     this.cymeRoCtrl.CymeRoDataSet.tblData24h.WriteXml(sfd.FileName);
                 }

@@ -344,8 +344,8 @@ namespace AlbeVex
                 aDlg.InitialDirectory = cymeRoCtrl.PathLogData;
                 // The suggested name follows the same timestamp pattern as OnLogDataSaveToFile, so
                 // both save paths produce comparable names.
-                aDlg.FileName = string.Format(@"{0}{1}LogData.xml", cymeRoCtrl.PathLogData,
-                                              chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                aDlg.FileName = Path.Combine(cymeRoCtrl.PathLogData, string.Format(@"{0}LogData.xml",
+                                              chart.MaxTime.ToString("yyyyMMdd_HHmmss")));
                 if (aDlg.ShowDialog() == DialogResult.OK)
                 {
                     cymeRoCtrl.CymeRoDataSet.tblDataLog.WriteXml(aDlg.FileName);
@@ -494,7 +494,7 @@ namespace AlbeVex
                 parentForm.mnuDataLoggingClear.Click -= DataLoggingClear;
                 if (Properties.Settings.Default.UseSqlServer)
                 {
-                    parentForm.mnuLoadFromSqlSrv.Click -= mnuLoadFromSqlSrv_Click;
+                    parentForm.mnuLogDataSqlSrvLoad.Click -= mnuLoadFromSqlSrv_Click;
                 }
             }
             catch (Exception aException)
@@ -682,7 +682,7 @@ namespace AlbeVex
                 // LoadXml runs on a worker thread, so the completion handler is marshalled back to
                 // the UI thread through Invoke; the flag it clears is what ends the wait loop in
                 // OnLogDataLoadFromFile.
-                Invoke(new EventHandler(LoadXmlDone), this);
+                Invoke(new EventHandler(LoadXmlDone), this, EventArgs.Empty);
             }
             catch (Exception aException)
             {
@@ -866,8 +866,8 @@ namespace AlbeVex
                 // The file name is built from the chart's newest timestamp, for example
                 // 20240131_235900LogData.xml under PathLogData; two saves with the same MaxTime
                 // write to the same file.
-                string fileName = string.Format(@"{0}{1}LogData.xml", cymeRoCtrl.PathLogData,
-                                                chart.MaxTime.ToString("yyyyMMdd_HHmmss"));
+                string fileName = Path.Combine(cymeRoCtrl.PathLogData, string.Format(@"{0}LogData.xml",
+                                                chart.MaxTime.ToString("yyyyMMdd_HHmmss")));
                 cymeRoCtrl.CymeRoDataSet.tblDataLog.WriteXml(fileName);
             }
             catch (Exception aException)
