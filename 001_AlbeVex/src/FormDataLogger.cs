@@ -493,7 +493,7 @@ namespace AlbeVex
                 parentForm.mnuDataLoggingClear.Click -= DataLoggingClear;
                 if (Properties.Settings.Default.UseSqlServer)
                 {
-                    parentForm.mnuLoadFromSqlSrv.Click -= mnuLoadFromSqlSrv_Click;
+                    parentForm.mnuLogDataSqlSrvLoad.Click -= mnuLoadFromSqlSrv_Click;
                 }
             }
             catch (Exception aException)
@@ -681,7 +681,7 @@ namespace AlbeVex
                 // LoadXml runs on a worker thread, so the completion handler is marshalled back to
                 // the UI thread through Invoke; the flag it clears is what ends the wait loop in
                 // OnLogDataLoadFromFile.
-                Invoke(new EventHandler(LoadXmlDone), this);
+                Invoke(new EventHandler(LoadXmlDone), this, EventArgs.Empty);
             }
             catch (Exception aException)
             {
