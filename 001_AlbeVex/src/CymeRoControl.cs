@@ -959,7 +959,7 @@ namespace AlbeVex
                 {
                     case TaskType.ReadParameter:
                         {
-                            // ParamAnswer is not reset here, unlike the other answer flags.
+                            this.ParamAnswer = false;
                             cymeRoCmdManager.RequestParameter();
                             this.workState = WorkState.WaitForParamReadAnswer;
                             break;

@@ -397,8 +397,9 @@ namespace AlbeVex
         dlgSaveFile.InitialDirectory = cymeRoCtrl.PathParameter;
         dlgSaveFile.DefaultExt = "xml";
         dlgSaveFile.Title = "Reglerparameter speichern";
-        // The date part follows the current culture's short date format.
-        dlgSaveFile.FileName = "Param" + DateTime.Now.ToShortDateString() + ".xml";
+        // The date part follows the current culture's short date format; a '/' in it would be
+        // taken as a folder, so it becomes '.'.
+        dlgSaveFile.FileName = "Param" + DateTime.Now.ToShortDateString().Replace('/', '.') + ".xml";
 
         if (dlgSaveFile.ShowDialog() == DialogResult.OK)
         {
