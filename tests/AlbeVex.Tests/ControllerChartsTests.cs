@@ -11,7 +11,7 @@ using Xunit;
 namespace AlbeVex.Tests
 {
 	// 24h data, data logger and curve labels, through the main window against the controller stand-in.
-	// The main window is shown as the program shows it; its port dialog is left out (no StartupFrm), so
+	// The main window is shown as the program shows it, without FrmAlbeVex_Load (its port dialog), so
 	// the test opens the line and starts the controller as FrmAlbeVex_Load would.
 	public class ControllerChartsTests : IDisposable
 	{
@@ -25,6 +25,7 @@ namespace AlbeVex.Tests
 		{
 			Prg.GetType("AlbeVex.PrgAlbeVex").GetField("CymeroCtrl").SetValue(null, ctrl);
 			main = new FrmAlbeVex();
+			main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FrmAlbeVex_Load");
 			Settings["testVersatileSerialisation"] = false;    // as MyMain
 			main.Show();
 			ctrl.SerialPort.PortName = line.PcPort;
