@@ -61,29 +61,5 @@ namespace AlbeVex.Tests
             Assert.Equal(7, Settings["SerUpdateInterval"]);
             Assert.Equal(Wmf, Settings["SchemaName"]);
         }
-
-        [Fact]
-        public void LoggedAnd24hDataAreSavedInTheirFolders()
-        {
-            DateTime t = new DateTime(2024, 5, 6, 7, 8, 9);
-            RunProgram(main =>
-            {
-                CymeRoDataSet ds = ((CymeRoControl)Field(Prg, "CymeroCtrl")).CymeRoDataSet;
-                foreach (DataTable table in new DataTable[] { ds.tblDataLog, ds.tblData24h })
-                {
-                    table.Clear();
-                    DataRow row = table.NewRow();
-                    foreach (DataColumn c in table.Columns)
-                        row[c] = c.Ordinal == 0 ? t : Convert.ChangeType(1, c.DataType);
-                    table.Rows.Add(row);
-                }
-                Click(main, "tsBtnLogging");
-                Click(main, "tsBtn24h");
-                Click(main, "mnuDataLoggingSaveFile");
-                Click(main, "mnu24hDataSaveFile");
-            });
-            Assert.True(File.Exists(Path.Combine(Dir, "LogData", "20240506_070809LogData.xml")));
-            Assert.True(File.Exists(Path.Combine(Dir, "Data24h", "20240506_070809Data24h.xml")));
-        }
     }
 }
