@@ -110,8 +110,10 @@ namespace AlbeVex.Tests
 				{
 					FormTabellen tab = OpenTables(p);
 					List<ParamVisu> list = Get<List<ParamVisu>>(tab, "paramVisuList");
-					Get<Button>(tab, "btnLoadParameterFromCtrl").PerformClick();
-					Assert.True(StandInLine.WaitFor(() => list[81].Value == 3, 15));
+					Button read = Get<Button>(tab, "btnLoadParameterFromCtrl");
+					read.PerformClick();
+					// Every read queued so far is done (a later one would overwrite the edit before the write is sent).
+					Assert.True(StandInLine.WaitFor(() => list[81].Value == 3 && read.BackColor == SystemColors.Control, 15));
 
 					Edit(tab, 200, "42");
 					Button write = Get<Button>(tab, "btnWriteParameterToCtrl");
@@ -120,7 +122,7 @@ namespace AlbeVex.Tests
 
 					// Read back over a local change: the controller holds 42.
 					Edit(tab, 200, "7");
-					Get<Button>(tab, "btnLoadParameterFromCtrl").PerformClick();
+					read.PerformClick();
 					Assert.True(StandInLine.WaitFor(() => list[200].Value == 42, 15));
 
 					AcceptFileDialog(null);
