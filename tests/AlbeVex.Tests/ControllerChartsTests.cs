@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static AlbeVex.Tests.ProgramStartTests;
 
 namespace AlbeVex.Tests
 {
@@ -15,19 +16,13 @@ namespace AlbeVex.Tests
 	// the test opens the line and starts the controller as FrmAlbeVex_Load would.
 	public class ControllerChartsTests : IDisposable
 	{
-		static readonly Assembly Prg = typeof(CymeRoControl).Assembly;
-		static ApplicationSettingsBase Settings => (ApplicationSettingsBase)Prg.GetType("AlbeVex.Properties.Settings").GetProperty("Default").GetValue(null);
 		readonly StandInLine line = new StandInLine();
 		CymeRoControl ctrl = new CymeRoControl();
 		readonly FrmAlbeVex main;
 
 		public ControllerChartsTests()
 		{
-			Prg.GetType("AlbeVex.PrgAlbeVex").GetField("CymeroCtrl").SetValue(null, ctrl);
-			main = new FrmAlbeVex();
-			main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "FrmAlbeVex_Load");
-			Settings["testVersatileSerialisation"] = false;    // as MyMain
-			main.Show();
+			main = MainWindow(ctrl);
 			ctrl.SerialPort.PortName = line.PcPort;
 			ctrl.Start();
 		}
@@ -182,7 +177,7 @@ namespace AlbeVex.Tests
 			}
 			finally
 			{
-				((CheckBoxDictionary)Prg.GetType("AlbeVex.PrgAlbeVex").GetField("CheckboxDic").GetValue(null)).Dictionary.Remove("T1");
+				((CheckBoxDictionary)Field(Prg, "CheckboxDic")).Dictionary.Remove("T1");
 			}
 		}
 	}

@@ -9,6 +9,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static AlbeVex.Tests.ProgramStartTests;
 
 namespace AlbeVex.Tests
 {
@@ -18,15 +19,9 @@ namespace AlbeVex.Tests
 	{
 		static readonly BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-		static ApplicationSettingsBase Settings =>
-			(ApplicationSettingsBase)typeof(CymeRoControl).Assembly.GetType("AlbeVex.Properties.Settings").GetProperty("Default").GetValue(null);
-
 		static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, Any).GetValue(o);
 
 		static void Click(object o, string handler) => o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { o, EventArgs.Empty });
-
-		static void SetPrg(string field, object value) =>
-			typeof(CymeRoControl).Assembly.GetType("AlbeVex.PrgAlbeVex").GetField(field, Any).SetValue(null, value);
 
 		// A controller on the line, as PrgAlbeVex.Init and FrmAlbeVex_Load set it up.
 		static CymeRoControl NewControl(StandInLine line)
@@ -46,14 +41,8 @@ namespace AlbeVex.Tests
 			public Prg()
 			{
 				Ctrl = NewControl(Line);
-				SetPrg("CymeroCtrl", Ctrl);
 				SetPrg("settings", new AlbeVexSettings());
-				Frm = new FrmAlbeVex();
-				// The first FrmAlbeVex of a process runs Settings.Upgrade(), which brings back this default.
-				Settings["testVersatileSerialisation"] = false;
-				// FrmAlbeVex_Load picks the port (only /dev/ttyS* are offered) and starts the line: done here instead.
-				Frm.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Frm, "FrmAlbeVex_Load");
-				Frm.Show();
+				Frm = MainWindow(Ctrl);
 				Ctrl.Start();
 				Assert.True(StandInLine.WaitFor(() => Ctrl.IsOnline, 10));
 			}

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static AlbeVex.Tests.ProgramStartTests;
 
 namespace AlbeVex.Tests
 {
@@ -14,9 +15,6 @@ namespace AlbeVex.Tests
     public class ControllerLineTests
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-        static ApplicationSettingsBase Settings =>
-            (ApplicationSettingsBase)typeof(CymeRoControl).Assembly.GetType("AlbeVex.Properties.Settings").GetProperty("Default").GetValue(null);
 
         static object Field(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
 
@@ -28,17 +26,6 @@ namespace AlbeVex.Tests
             ctrl.SerialPort.PortName = line.PcPort;
             ctrl.Start();
             return ctrl;
-        }
-
-        // The main window as PrgAlbeVex.Init makes it, shown without FrmAlbeVex_Load (its port dialog
-        // offers /dev/ttyS* only; the test has started the line).
-        static FrmAlbeVex MainWindow(CymeRoControl ctrl)
-        {
-            typeof(CymeRoControl).Assembly.GetType("AlbeVex.PrgAlbeVex").GetField("CymeroCtrl").SetValue(null, ctrl);
-            var form = new FrmAlbeVex();
-            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FrmAlbeVex_Load");
-            form.Show();
-            return form;
         }
 
         // Mono's X11 driver keeps the keyboard state that Control.ModifierKeys reads.

@@ -10,6 +10,7 @@ using System.Threading;
 using AlbeVex.WCFService;
 using NorneLor.Communication.Telegrams;
 using Xunit;
+using static AlbeVex.Tests.ProgramStartTests;
 
 namespace AlbeVex.Tests
 {
@@ -18,9 +19,6 @@ namespace AlbeVex.Tests
     public class CymeroServerTests
     {
         static readonly Lazy<CymeRoControl> shared = new Lazy<CymeRoControl>(NewControl);
-
-        static ApplicationSettingsBase Settings =>
-            (ApplicationSettingsBase)typeof(CymeroServer).Assembly.GetType("AlbeVex.Properties.Settings").GetProperty("Default").GetValue(null);
 
         static CymeRoControl NewControl()
         {
@@ -39,7 +37,7 @@ namespace AlbeVex.Tests
             s["ValidClients"] = new StringCollection { "127.0.0.1" };
             s["AcceptAnyClient"] = false;
             s["UdpNetSegment"] = "127.0.0.1";
-            typeof(CymeroServer).Assembly.GetType("AlbeVex.PrgAlbeVex").GetField("CymeroCtrl").SetValue(null, ctrl);
+            SetPrg("CymeroCtrl", ctrl);
             return new CymeroServer();
         }
 

@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using AlbeVex.MailEvent;
 using Xunit;
+using static AlbeVex.Tests.ProgramStartTests;
 
 namespace AlbeVex.Tests
 {
@@ -16,7 +17,7 @@ namespace AlbeVex.Tests
         public void AccountEnteredInFormMailEventIsHeldByTheDataSet()
         {
             var ctrl = new CymeRoControl();
-            typeof(CymeRoControl).Assembly.GetType("AlbeVex.PrgAlbeVex").GetField("CymeroCtrl").SetValue(null, ctrl);
+            SetPrg("CymeroCtrl", ctrl);
             var accounts = ctrl.CymeRoDataSet.Tables["tblMailAccount"];
             int before = accounts.Rows.Count;
             using (var form = new FormMailEvent())

@@ -27,6 +27,24 @@ namespace AlbeVex.Tests
 
         internal static void Click(object owner, string item) => ((ToolStripItem)Field(owner, item)).PerformClick();
 
+        internal static void SetPrg(string field, object value) =>
+            Prg.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+
+        /// <summary>
+        /// The main window as PrgAlbeVex.Init makes it on the given controller, shown without
+        /// FrmAlbeVex_Load (its port dialog offers /dev/ttyS* only; the test starts the line). The
+        /// alternative decoder is then switched off, as MyMain does after Init.
+        /// </summary>
+        internal static FrmAlbeVex MainWindow(CymeRoControl ctrl)
+        {
+            SetPrg("CymeroCtrl", ctrl);
+            var form = new FrmAlbeVex();
+            Settings["testVersatileSerialisation"] = false;
+            form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "FrmAlbeVex_Load");
+            form.Show();
+            return form;
+        }
+
         /// <summary>
         /// Runs the program's own MyMain (Init, main window, CleanUp). Each modal window goes to
         /// onModal, or is closed (the port picker thus cancelled: no port is opened). Once the main
