@@ -15,8 +15,6 @@ dotnet build AlbeVex.sln -nologo -v q -c Release || exit 1
 dotnet build stubs/ControllerStandIn/ControllerStandIn.csproj -nologo -v q -c Release || exit 1
 mkdir -p stubs/bin
 [ stubs/bin/ptyfix.so -nt stubs/ptyfix.c ] || gcc -shared -fPIC -o stubs/bin/ptyfix.so stubs/ptyfix.c -ldl || exit 1
-# The program is German: dates in file names need its culture (de-DE), not C.
-export LANG=de_DE.UTF-8
 export LD_PRELOAD=$PWD/stubs/bin/ptyfix.so
 
 # /dev/ttyS8 is made last, so the port dialog lists it first.
