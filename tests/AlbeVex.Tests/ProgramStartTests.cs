@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -151,6 +152,10 @@ namespace AlbeVex.Tests
             // the upgraded version mark is only in memory until CleanUp saves the settings
             Settings.Reload();
             Assert.Equal(Asm.GetName().Version.ToString(), Settings["ApplicationVersion"]);
+            // settings only read come back with their defaults (Mono saved them empty)
+            foreach (string name in new[] { "CreateTablesStr", "CreateDbStr", "CymeRoConnectionStr", "UdpNetSegment" })
+                Assert.Equal(Settings.Properties[name].DefaultValue, Settings[name]);
+            Assert.Equal(new[] { "192.168.100.120", "192.168.100.121", "192.168.100.122" }, ((StringCollection)Settings["ValidClients"]).Cast<string>());
             CymeRoDataSet back = new CymeRoDataSet();
             back.ReadXml(dataFile);
             Assert.Equal(551, back.tblParameter.Rows.Count);
