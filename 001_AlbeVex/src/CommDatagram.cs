@@ -23,7 +23,7 @@ namespace AlbeVex
     /// Fallback container for bytes that do not form a valid frame; it ends at the same 0xFEFE
     /// trailer a valid frame uses.
     /// </summary>
-    [VSSerializableContainer(IdTrailer = 0xFEFE)]
+    [VSSerializableContainer(IdTrailer = (ushort)0xFEFE)]
 	public class DatagramTrash : DatagramBase
 	{
         [VSSerializableBinary(100)]

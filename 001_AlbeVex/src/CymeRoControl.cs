@@ -1407,6 +1407,7 @@ namespace AlbeVex
                 // Writes the normalized set straight away, so the file on disk always has the
                 // expected table sizes.
                 this.cymeRoDataSet.WriteXml(this.cymeRoDataSetFileName);
+                this.cymeRoDataSet.AcceptChanges();     // Verwerfen rolls back to the loaded set
             }
             catch (System.Exception ex)
             {

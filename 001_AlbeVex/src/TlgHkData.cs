@@ -156,9 +156,8 @@ namespace AlbeVex
             this.WordToStream((ushort)AnalogData.Count);
             for (int i = 0; i < AnalogData.Count; i++)
             {
-                // Scales to tenths and truncates. 23.57 is sent as 235. The value has to fit an
-                // unsigned word after scaling, which means 0 to 6553.5.
-                ushort lDigital = (ushort)(AnalogData[i] * 10.0);
+                // Scales to tenths and truncates. 23.57 is sent as 235, -10.0 as the signed word -100.
+                ushort lDigital = (ushort)(short)(AnalogData[i] * 10.0);
                 this.WordToStream(lDigital);
             }
             this.WordToStream(Outputs);

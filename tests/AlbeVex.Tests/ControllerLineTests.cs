@@ -124,6 +124,32 @@ namespace AlbeVex.Tests
             }
         }
 
+        // The tail of a cut frame (checksum byte, FE FE) is dropped as trash; the frame after it arrives.
+        [Fact]
+        public void AlternativeDecoderReadsAFrameAfterStrayBytes()
+        {
+            Settings["testVersatileSerialisation"] = true;
+            try
+            {
+                using (var manager = new CymeRoCmdManager())
+                {
+                    CymeRoCmd offer = new CymeRoCmd { Destination = 5, Source = 1, Indicator = CmdIndicator.Offer, Cmd = CmdNo.Token };
+                    offer.DoComplete();
+                    var data = new NorneLor.Common.TypeMemoryStream();
+                    data.Write(new byte[] { 0x34, 0xFE, 0xFE }, 0, 3);
+                    offer.WriteTo(data);
+                    DatagramValid got = null;
+                    manager.OnCmdRcvEvent += (s, e) => got = e.Datagram;
+                    manager.OnSerialReceive(null, new SerialRcvEventArgs { RcvDataType = RcvDataType.rcvDataStream, RcvStreamData = data });
+                    Assert.IsType<CommandToken>(got?.Command);
+                }
+            }
+            finally
+            {
+                Settings["testVersatileSerialisation"] = false;
+            }
+        }
+
         [Fact]
         public void SimulationHandsTheControllerTokenLiveDataAndParameters()
         {

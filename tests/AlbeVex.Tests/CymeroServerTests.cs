@@ -84,6 +84,7 @@ namespace AlbeVex.Tests
             ctrl.SetPartySettingNoTask(1, (int)HeatingCircuitParty.Night);
             ctrl.Parameter[CymeRoValues.cBoilerIdx] = 2;
             ctrl.ActualData.Temperaturen[0] = 21.5;
+            ctrl.ActualData.Temperaturen[2] = -10.0;
             ctrl.ActualData.Ausgaenge[0] = true;
             Exchange(ctrl, new TlgHKReq(false), (client, task) =>
             {
@@ -94,6 +95,8 @@ namespace AlbeVex.Tests
                 Assert.Equal(BoilerRequest.WarmWaterOnly, tlg.BoilerRequest);
                 Assert.Equal(23, tlg.AnalogData.Count);
                 Assert.Equal(21.5, tlg.AnalogData[0]);
+                // sent as the signed word -100 (FF 9C), which the telegram reads back unsigned
+                Assert.Equal(0x10000 - 100, tlg.AnalogData[2] * 10, 6);
                 Assert.Equal(1, tlg.Outputs);
             });
         }

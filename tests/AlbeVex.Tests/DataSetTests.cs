@@ -73,6 +73,26 @@ namespace AlbeVex.Tests
         }
 
         [Fact]
+        public void VerwerfenInSettingsKeepsTheLoadedParameters()
+        {
+            WithDataFile(null, () =>
+            {
+                CymeRoControl first = new CymeRoControl();
+                first.CymeRoDataSet.tblParameter.Rows[5]["paramValue"] = 42.0;
+                first.Dispose();
+
+                CymeRoControl ctrl = new CymeRoControl();
+                ctrl.CymeRoDataSet.tblParameter.Rows[5]["paramValue"] = 7.0;
+                using (FormSettings settings = new FormSettings(null) { CymeRoCtrl = ctrl })
+                    ProgramStartTests.Click(settings, "verwerfenToolStripMenuItem");
+                CymeRoDataSet ds = ctrl.CymeRoDataSet;
+                ctrl.Dispose();
+                Assert.Equal(551, ds.tblParameter.Rows.Count);
+                Assert.Equal(42.0, ((CymeRoDataSet.tblParameterRow)ds.tblParameter.Rows[5]).paramValue);
+            });
+        }
+
+        [Fact]
         public void OldDataFileIsReadAndPadded()
         {
             StringBuilder old = new StringBuilder("<CymeroData>");

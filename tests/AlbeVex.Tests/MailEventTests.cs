@@ -39,6 +39,31 @@ namespace AlbeVex.Tests
             Assert.Equal("geheim", Encoding.UTF8.GetString((byte[])accounts.Rows[before]["accountPw"]));
         }
 
+        [Fact]
+        public void RejectedAccountRowLeavesACompleteEventRowSaved()
+        {
+            var ctrl = new CymeRoControl();
+            var events = ctrl.CymeRoDataSet.tblMailEvent;
+            int before = events.Rows.Count;
+            SetPrg("CymeroCtrl", ctrl);
+            using (var form = new FormMailEvent())
+            {
+                form.Show();
+                ToolStripItem add = ((ToolStrip)form.Controls.Find("tsMail", true)[0]).Items["tsBtnNew"];
+                add.PerformClick();   // an account without a host
+                ((TabControl)form.Controls.Find("tabMail", true)[0]).SelectedIndex = 1;
+                add.PerformClick();
+                var grid = (DataGridView)form.Controls.Find("dgvMailEvent", true)[0];
+                DataGridViewCellCollection cells = grid.Rows[grid.Rows.Count - 1].Cells;
+                cells["eventIdDataGridViewTextBoxColumn"].Value = 4711;
+                cells["eventNameDataGridViewTextBoxColumn"].Value = "Kessel zu heiss";
+                cells["eventDirectionDataGridViewTextBoxColumn"].Value = 1;
+                form.Close();
+            }
+            Assert.Equal(before + 1, events.Rows.Count);
+            Assert.Equal("Kessel zu heiss", events.Rows[before]["eventName"]);
+        }
+
         // The account has no port: SmtpClient's default 25 (the test runs as root, as the serial stand-in does).
         [Fact]
         public void SendMailDeliversToTheAccountsHost()

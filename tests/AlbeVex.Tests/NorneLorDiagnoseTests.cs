@@ -89,6 +89,13 @@ namespace AlbeVex.Tests
                 Assert.Contains("-E:aus der Datei", rtb.Text);
                 diag.ReportWarning("neu gemeldet");
                 Assert.True(Until(() => rtb.Text.Contains("-W:neu gemeldet")));
+                ToolStrip bar = (ToolStrip)form.Controls["toolStrip1"];
+                ToolStripItem filter = bar.Items["tstxtFilter"];
+                Assert.True(filter.Width > 0);
+                filter.Text = "neu";
+                bar.Items["tsbtnDoFilterTxt"].PerformClick();
+                Assert.Contains("-W:neu gemeldet", rtb.Text);
+                Assert.DoesNotContain("aus der Datei", rtb.Text);
             }
         }
 

@@ -57,9 +57,19 @@ namespace AlbeVex.MailEvent
             try
             {
                 Validate();
-                bsMailAccount.EndEdit();
-                bsMailEvent.EndEdit();
-                bsMailEventSource.EndEdit();
+                // jede Tabelle für sich: eine abgelehnte Zeile kostet nur sich selbst
+                BindingSource[] sources = { bsMailAccount, bsMailEvent, bsMailEventSource };
+                foreach (BindingSource bs in sources)
+                {
+                    try
+                    {
+                        bs.EndEdit();
+                    }
+                    catch (Exception ex)
+                    {
+                        FileDiagnose.Instance.ReportError("FormMailEvent.OnFormClosing : " + ex.Message);
+                    }
+                }
                 PrgAlbeVex.CymeroCtrl.CymeRoDataSet.tblMailAccount.ColumnChanging -= OnAccountColumnChanging;
             }
             catch (Exception ex)

@@ -52,6 +52,8 @@ namespace NorneLor.Diagnose
             try
             {
                 InitializeComponent();
+                // Mono lays a ToolStripTextBox out at the width of its text (0 when empty), not at its Size.
+                tstxtFilter.TextBox.MinimumSize = new Size(100, 0);
                 appPath = Path.GetDirectoryName(Application.ExecutablePath);
                 selections = new Dictionary<string, Einstellungen>();
                 // The settings file is looked up next to the executable, not in the current
