@@ -1,7 +1,8 @@
 #!/bin/bash
 # Starts AlbeVex under Mono together with the heating controller stand-in (stubs/ControllerStandIn)
 # on a linked pair of pseudo-terminals: the program's port is /dev/ttyS8 (pick it in the port
-# dialog on first start), the stand-in sits on /dev/ttyS9. Run as root (apt-get, links in /dev).
+# dialog on first start), the stand-in sits on /dev/ttyS9; and the SQL Server stand-in
+# (stubs/SqlServerStandIn) on 127.0.0.1:1433. Run as root (apt-get, links in /dev, Mono's registry).
 set -u
 cd "$(dirname "$0")"
 need=""
@@ -23,7 +24,9 @@ SOCAT=$!
 for i in $(seq 50); do [ -e /dev/ttyS8 ] && [ -e /dev/ttyS9 ] && break; sleep 0.1; done
 mono stubs/ControllerStandIn/bin/Release/net48/ControllerStandIn.exe /dev/ttyS9 > stubs/bin/ControllerStandIn.log 2>&1 &
 STANDIN=$!
-trap 'kill $STANDIN $SOCAT 2>/dev/null' EXIT
+python3 stubs/SqlServerStandIn/sqlserver_standin.py > stubs/bin/SqlServerStandIn.log 2>&1 &
+SQLSRV=$!
+trap 'kill $STANDIN $SOCAT $SQLSRV 2>/dev/null' EXIT
 
 if [ -n "${DISPLAY:-}" ]; then
   mono 001_AlbeVex/bin/Release/net48/AlbeVex.exe "$@"

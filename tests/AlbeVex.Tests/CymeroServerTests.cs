@@ -4,6 +4,7 @@ using System.Collections.Specialized;
 using System.Configuration;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
 using System.Threading;
@@ -184,6 +185,10 @@ namespace AlbeVex.Tests
                 Assert.Equal(16, common.Outputs.Count);
                 Assert.True(common.Outputs[3]);
             }
+            // Mono's WCF channel factory and listener complete their TransactionScope at close but never
+            // dispose it: this thread's ambient transaction is left on a completed scope, on which
+            // SqlConnection.Open (SqlServerTests) throws.
+            typeof(System.Transactions.Transaction).GetField("ambient", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
     }
 }

@@ -91,7 +91,7 @@ namespace AlbeVex.Tests
                 Assert.True(Until(() => rtb.Text.Contains("-W:neu gemeldet")));
                 ToolStrip bar = (ToolStrip)form.Controls["toolStrip1"];
                 ToolStripItem filter = bar.Items["tstxtFilter"];
-                Assert.True(filter.Width > 0);
+                Assert.True(filter.Bounds.Width > 0);
                 filter.Text = "neu";
                 bar.Items["tsbtnDoFilterTxt"].PerformClick();
                 Assert.Contains("-W:neu gemeldet", rtb.Text);

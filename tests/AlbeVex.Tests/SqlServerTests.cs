@@ -68,6 +68,34 @@ namespace AlbeVex.Tests
 
 		static bool Ticked(Form f, string box) => ((CheckBox)Field(f, box)).Checked;
 
+		static int Count(string table)
+		{
+			using (var con = new SqlConnection((string)Settings["CymeRoConnectionStr"]))
+			{
+				con.Open();
+				return (int)new SqlCommand("SELECT count(*) FROM " + table, con).ExecuteScalar();
+			}
+		}
+
+		/// <summary>Rows stamped at the given times, committed to tblData24h and tblDataLog as the program commits them.</summary>
+		static void Store(params DateTime[] stamps)
+		{
+			var ds = new CymeRoDataSet();
+			foreach (DateTime t in stamps)
+			{
+				ds.tblData24h.Rows.Add(t);
+				ds.tblDataLog.Rows.Add(t);
+			}
+			Assert.True((bool)Sql("CommitData24h", ds.tblData24h));
+			Assert.True((bool)Sql("CommitLogData", ds.tblDataLog));
+		}
+
+		Form Open(string click, string field)
+		{
+			Call(main, click, null, EventArgs.Empty);
+			return (Form)Field(main, field);
+		}
+
 		[Fact]
 		public void CheckAvailabilityAndCreateDatabaseWriteTheTablesAndSwitchSqlOn()
 		{
@@ -80,6 +108,126 @@ namespace AlbeVex.Tests
 			Assert.Equal(551, back.tblParameter.Rows.Count);
 			Assert.Equal(16, back.tblDigiOutput.Rows.Count);
 			Assert.Equal(ctrl.CymeRoDataSet.tblTemperatures.Select(r => r.channelName), back.tblTemperatures.Select(r => r.channelName));
+		}
+	
+
+		// With SQL on, the 24h update, the data logger and closing Tabellen commit to the database as they go.
+		[Fact]
+		public void UpdateLoggerAndTablesCommitToTheDatabase()
+		{
+			using (var line = new StandInLine())
+			{
+				ctrl.SerialPort.PortName = line.PcPort;
+				ctrl.Start();
+				Form f = Open("tsBtn24h_Click", "_f24h");
+				Assert.True(StandInLine.WaitFor(() => ctrl.Parameter[478] == 60, 20));
+				((Button)Field(f, "btn24hUpdate")).PerformClick();
+				Assert.True(StandInLine.WaitFor(() => ctrl.CymeRoDataSet.tblData24h.Rows.Count > 0, 20));
+				Assert.Equal(ctrl.CymeRoDataSet.tblData24h.Rows.Count, Count("tblData24h"));
+
+				Settings["DataLoggingActive"] = true;
+				Assert.True(StandInLine.WaitFor(() => Count("tblDataLog") >= 3, 20));
+				Settings["DataLoggingActive"] = false;
+
+				Open("tsBtnTables_Click", "_fTables").Close();
+				var back = new CymeRoDataSet();
+				Sql("FillDataSetForStartUp", back);
+				Assert.NotEqual(0.0, back.tblTemperatures.ElementAt(0).channelValue);
+				Assert.Equal(ctrl.CymeRoDataSet.tblTemperatures.ElementAt(0).channelValue, back.tblTemperatures.ElementAt(0).channelValue);
+				Assert.Empty(messages);
+			}
+		}
+
+		// A commit with a timestamp that is stored already strips it and stores the rest.
+		[Fact]
+		public void CommitPastAStoredTimestampStoresTheRest()
+		{
+			DateTime t = DateTime.Now;
+			Store(t);
+			Store(t, t.AddMinutes(1));
+			Assert.Equal(2, Count("tblData24h"));
+			Assert.Equal(2, Count("tblDataLog"));
+		}
+
+		// Programm / Beenden commits the definition tables; the next start fills the data set from SQL.
+		[Fact]
+		public void NextStartFillsTheDataSetFromSql()
+		{
+			ctrl.CymeRoDataSet.tblParameter.ElementAt(5).paramValue = 77;
+			ctrl.SaveCymeRoDataSet();
+			File.Delete(Path.Combine(ctrl.PathCymeRoData, "cymeRoData.xml"));
+			using (var next = new CymeRoControl())
+			{
+				Assert.Equal(551, next.CymeRoDataSet.tblParameter.Rows.Count);
+				Assert.Equal(77, next.CymeRoDataSet.tblParameter.ElementAt(5).paramValue);
+			}
+		}
+
+		// 24h and logger load the stored records as the data depth says: the newest n, since a time, between two times;
+		// "von SQL Server laden" (FormSqlSelect) the newest n.
+		[Fact]
+		public void StoredRecordsAreLoadedByDataDepth()
+		{
+			DateTime now = DateTime.Now, window = new DateTime(2007, 2, 24, 12, 0, 0);
+			Store(window, now.AddHours(-30), now.AddHours(-1));
+			Settings["DataDepthRecordCount"] = 2;
+			Settings["DataDepthDynHours"] = 24;
+			Settings["DataDepthWindowStart"] = window.Date;
+			Settings["DataDepthWindowStop"] = window.Date.AddDays(1);
+			var expected = new Dictionary<SelectMode, DateTime[]>
+			{
+				{ SelectMode.smCount, new[] { now.AddHours(-1), now.AddHours(-30) } },
+				{ SelectMode.smDynHours, new[] { now.AddHours(-1) } },
+				{ SelectMode.smWindow, new[] { window } },
+			};
+			Form f24h = Open("tsBtn24h_Click", "_f24h"), fLog = Open("tsBtnLogging_Click", "_fLogging");
+			try
+			{
+				foreach (var mode in expected)
+				{
+					Settings["DataDepthSelectMode"] = (int)mode.Key;
+					Call(f24h, "Load24hDataFromSqlSrv");
+					Call(fLog, "LoadLogDataFromSqlSrv");
+					Assert.Equal(mode.Value.Select(t => t.ToString("s")), ctrl.CymeRoDataSet.tblData24h.Select(r => r.logTimeStamp.ToString("s")));
+					Assert.Equal(mode.Value.Select(t => t.ToString("s")), ctrl.CymeRoDataSet.tblDataLog.Select(r => r.logTimeStamp.ToString("s")));
+				}
+				using (var select = new FormSqlSelect("tblDataLog"))
+				{
+					select.Show();
+					((RadioButton)Field(select, "rbMaxDataRecords")).Checked = true;
+					((NumericUpDown)Field(select, "nudDataRecordCount")).Value = 1;
+					((Button)Field(select, "btnOk")).PerformClick();
+					var t = new CymeRoDataSet().tblDataLog;
+					select.DataAdapter.Fill(t);
+					Assert.Equal(now.AddHours(-1).ToString("s"), t.ElementAt(0).logTimeStamp.ToString("s"));
+					Assert.Single(t.Rows.Cast<DataRow>());
+				}
+			}
+			finally
+			{
+				Settings["DataDepthSelectMode"] = (int)SelectMode.smCount;
+				Settings["DataDepthRecordCount"] = 50000;
+			}
+		}
+
+		// Backup to a file; Reset deletes the 24h and log data and creates the database again; Restore brings them back.
+		[Fact]
+		public void BackupResetRestore()
+		{
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bak");
+			Store(DateTime.Now, DateTime.Now.AddMinutes(-1));
+			((TextBox)Field(settings, "txtBackupFileName")).Text = file;
+			Call(settings, "btnDbBackup_Click", null, EventArgs.Empty);
+			Assert.True(File.Exists(file));
+			Call(settings, "btnDbReset_Click", null, EventArgs.Empty);
+			Assert.Equal(0, Count("tblData24h"));
+			Assert.Equal(551, Count("tblParameter"));
+			settings.GetType().GetField("backupFile", Any).SetValue(settings, file);
+			Call(settings, "RestoreSqlSrvExpress");
+			Assert.Equal(2, Count("tblData24h"));
+			Assert.Equal(2, Count("tblDataLog"));
+			Assert.Equal(new[] { "Es werden alle 24h-Daten und Datenloggerdaten gelöscht!" }, messages);
+			File.Delete(file);
 		}
 	}
 }
