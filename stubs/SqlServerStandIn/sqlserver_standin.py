@@ -299,7 +299,10 @@ class Session(socketserver.BaseRequestHandler):
                 elif kind == 0x01:   # after ALL_HEADERS, the batch's text
                     self.send(self.batch(data[struct.unpack('<I', data[:4])[0]:].decode('utf-16-le'), {}, False))
                 elif kind == 0x03:
-                    self.send(self.rpc(data))
+                    try:
+                        self.send(self.rpc(data))
+                    except SqlError as e:
+                        self.send(self.error(e.number, str(e), e.severity) + self.done(0xFE, 0x02, 0, 0))
                 elif kind == 0x06:
                     self.send(self.done(0xFD, 0x20, 0, 0))
         except (ConnectionError, OSError):
@@ -336,9 +339,9 @@ class Session(socketserver.BaseRequestHandler):
         return struct.pack('<BHHQ', token, status, cmd, count)
 
     @staticmethod
-    def error(number, message, severity, token=0xAA):
+    def error(number, message, severity):
         body = struct.pack('<IBB', number, 1, severity) + us_varchar(message) + b_varchar('localhost') + b_varchar('') + struct.pack('<I', 1)
-        return struct.pack('<BH', token, len(body)) + body
+        return struct.pack('<BH', 0xAA, len(body)) + body
 
     @staticmethod
     def envchange(kind, new, old):
