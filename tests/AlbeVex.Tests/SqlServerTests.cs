@@ -40,6 +40,9 @@ namespace AlbeVex.Tests
 			main = MainWindow(ctrl);
 			// after the main window, whose first start reloads the settings
 			Settings["CymeRoConnectionStr"] = Login;
+			// 24h and log rows that other tests left in cymeRoData.xml are not this test's
+			ctrl.CymeRoDataSet.tblData24h.Clear();
+			ctrl.CymeRoDataSet.tblDataLog.Clear();
 			settings = new FormSettings(main) { CymeRoCtrl = ctrl };
 			settings.Show();
 			Call(settings, "btnCheckAvailability_Click", null, EventArgs.Empty);
@@ -129,11 +132,13 @@ namespace AlbeVex.Tests
 				Assert.True(StandInLine.WaitFor(() => Count("tblDataLog") >= 3, 20));
 				Settings["DataLoggingActive"] = false;
 
+				// T6 (5 degrees above the outside temperature) as the last token round left it, which Close committed
 				Open("tsBtnTables_Click", "_fTables").Close();
+				double t6 = ctrl.CymeRoDataSet.tblTemperatures.ElementAt(5).channelValue;
 				var back = new CymeRoDataSet();
 				Sql("FillDataSetForStartUp", back);
-				Assert.NotEqual(0.0, back.tblTemperatures.ElementAt(0).channelValue);
-				Assert.Equal(ctrl.CymeRoDataSet.tblTemperatures.ElementAt(0).channelValue, back.tblTemperatures.ElementAt(0).channelValue);
+				Assert.NotEqual(0.0, t6);
+				Assert.Equal(t6, back.tblTemperatures.ElementAt(5).channelValue);
 				Assert.Empty(messages);
 			}
 		}
@@ -216,16 +221,18 @@ namespace AlbeVex.Tests
 		{
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".bak");
 			Store(DateTime.Now, DateTime.Now.AddMinutes(-1));
+			int records24h = Count("tblData24h"), recordsLog = Count("tblDataLog");
 			((TextBox)Field(settings, "txtBackupFileName")).Text = file;
 			Call(settings, "btnDbBackup_Click", null, EventArgs.Empty);
 			Assert.True(File.Exists(file));
 			Call(settings, "btnDbReset_Click", null, EventArgs.Empty);
 			Assert.Equal(0, Count("tblData24h"));
+			Assert.Equal(0, Count("tblDataLog"));
 			Assert.Equal(551, Count("tblParameter"));
 			settings.GetType().GetField("backupFile", Any).SetValue(settings, file);
 			Call(settings, "RestoreSqlSrvExpress");
-			Assert.Equal(2, Count("tblData24h"));
-			Assert.Equal(2, Count("tblDataLog"));
+			Assert.Equal(records24h, Count("tblData24h"));
+			Assert.Equal(recordsLog, Count("tblDataLog"));
 			Assert.Equal(new[] { "Es werden alle 24h-Daten und Datenloggerdaten gelöscht!" }, messages);
 			File.Delete(file);
 		}
