@@ -85,7 +85,7 @@ namespace AlbeVex
         receivingDataFlg = false;
         rcvMonitorTimer = new System.Timers.Timer(sRcvTimerInterval);
         rcvMonitorTimer.Elapsed += new ElapsedEventHandler(rcvMonitorTimer_Elapsed);
-        // The timer runs permanently; OnSerialReceive restarts its interval on every chunk of
+        // The timer runs until Dispose; OnSerialReceive restarts its interval on every chunk of
         // data.
         rcvMonitorTimer.Enabled = true;
 
@@ -148,6 +148,7 @@ namespace AlbeVex
         if (!this.disposed)
         {
           Stop();
+          rcvMonitorTimer.Dispose();
           disposed = true;
         }
       }
