@@ -128,6 +128,10 @@ namespace AlbeVex.Tests
             // a first start of this version: FrmAlbeVex upgrades (reloads) the settings
             Settings["ApplicationVersion"] = "---";
             Settings["testVersatileSerialisation"] = true;
+            // settings only read (other tests may have set some in this process)
+            string[] names = { "CreateTablesStr", "CreateDbStr", "CymeRoConnectionStr", "UdpNetSegment", "ValidClients" };
+            Func<string, string> text = n => Settings[n] is StringCollection c ? string.Join(",", c.Cast<string>()) : (string)Settings[n];
+            string[] held = names.Select(text).ToArray();
             List<string> modals = RunProgram(main =>
             {
                 testDecoder = (bool)Settings["testVersatileSerialisation"];
@@ -152,10 +156,9 @@ namespace AlbeVex.Tests
             // the upgraded version mark is only in memory until CleanUp saves the settings
             Settings.Reload();
             Assert.Equal(Asm.GetName().Version.ToString(), Settings["ApplicationVersion"]);
-            // settings only read come back with their defaults (Mono saved them empty)
-            foreach (string name in new[] { "CreateTablesStr", "CreateDbStr", "CymeRoConnectionStr", "UdpNetSegment" })
-                Assert.Equal(Settings.Properties[name].DefaultValue, Settings[name]);
-            Assert.Equal(new[] { "192.168.100.120", "192.168.100.121", "192.168.100.122" }, ((StringCollection)Settings["ValidClients"]).Cast<string>());
+            // they come back as they were, not empty (Mono saved those still at their default empty)
+            Assert.Equal(held, names.Select(text));
+            Assert.DoesNotContain("", held);
             CymeRoDataSet back = new CymeRoDataSet();
             back.ReadXml(dataFile);
             Assert.Equal(551, back.tblParameter.Rows.Count);

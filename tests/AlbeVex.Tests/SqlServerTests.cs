@@ -80,15 +80,13 @@ namespace AlbeVex.Tests
 			}
 		}
 
-		/// <summary>Rows stamped at the given times, committed to tblData24h and tblDataLog as the program commits them.</summary>
+		/// <summary>Rows stamped at the given times (values 0, outputs off), committed to tblData24h and tblDataLog as the program commits them.</summary>
 		static void Store(params DateTime[] stamps)
 		{
 			var ds = new CymeRoDataSet();
-			foreach (DateTime t in stamps)
-			{
-				ds.tblData24h.Rows.Add(t);
-				ds.tblDataLog.Rows.Add(t);
-			}
+			foreach (DataTable table in new DataTable[] { ds.tblData24h, ds.tblDataLog })
+				foreach (DateTime t in stamps)
+					table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => c.Ordinal == 0 ? t : c.DataType == typeof(bool) ? (object)false : 0.0).ToArray());
 			Assert.True((bool)Sql("CommitData24h", ds.tblData24h));
 			Assert.True((bool)Sql("CommitLogData", ds.tblDataLog));
 		}
