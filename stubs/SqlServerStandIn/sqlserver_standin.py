@@ -120,13 +120,14 @@ IF_EXISTS = re.compile(r'IF\s+(NOT\s+)?EXISTS\s*\(', re.I)
 BEGIN = re.compile(r'\s*BEGIN\b', re.I)
 END = re.compile(r'\bEND\b', re.I)
 SEMI = re.compile(';')
+SEPARATORS = re.compile(r'[\s;]*')
 
 
 def script(sql):
     """Splits a batch into statements: ';' ends one, IF [NOT] EXISTS(...) BEGIN ... END holds its own."""
     items, pos = [], 0
     while True:
-        pos = re.compile(r'[\s;]*').match(sql, pos).end()
+        pos = SEPARATORS.match(sql, pos).end()
         if pos >= len(sql):
             return items
         m = IF_EXISTS.match(sql, pos)
@@ -371,11 +372,12 @@ class Session(socketserver.BaseRequestHandler):
         if (user, password) != LOGIN:
             self.send(self.error(18456, "Login failed for user '%s'." % user, 14) + self.done(0xFD, 0x02, 0, 0))
             return False
-        if db_file(database) is None:
+        path = db_file(database)
+        if path is None:
             self.send(self.error(4060, 'Cannot open database "%s" requested by the login. The login failed.' % database, 11)
                       + self.error(18456, "Login failed for user '%s'." % user, 14) + self.done(0xFD, 0x02, 0, 0))
             return False
-        self.use(database)
+        self.database, self.con = database, connect(path)
         self.packet_size = max(512, min(packet_size or 4096, 32767))
         ack = b'\x01' + struct.pack('>I', 0x74000004) + b_varchar('Microsoft SQL Server') + bytes([12, 0, 0, 0])
         size = str(self.packet_size)
@@ -386,11 +388,6 @@ class Session(socketserver.BaseRequestHandler):
                   + self.done(0xFD, 0, 0, 0))
         log('login %s to %s' % (user, database))
         return True
-
-    def use(self, database):
-        if self.con:
-            self.con.close()
-        self.database, self.con = database, connect(db_file(database))
 
     def rpc(self, data):
         r = Reader(data, struct.unpack('<I', data[:4])[0])
@@ -507,19 +504,19 @@ class Session(socketserver.BaseRequestHandler):
     def backup_restore(self, verb, name, file):
         with LOCK:
             try:
+                if verb == 'RESTORE' and not os.path.exists(file):
+                    raise SqlError(3201, 'Cannot open backup device \'%s\'.' % file)
                 if verb == 'BACKUP':
                     path = db_file(name)
                     if not path:
                         raise SqlError(911, "Database '%s' does not exist." % name)
                     src, dst = connect(path), connect(file)
-                elif name is None:   # HEADERONLY: the file must hold a backup
-                    src = connect('file:%s?mode=ro' % file if os.path.exists(file) else file + '.missing')
-                    src.execute('PRAGMA schema_version').fetchall()
-                    src.close()
+                elif name is None:   # HEADERONLY: the file must hold a database
+                    check = sqlite3.connect('file:%s?mode=ro' % file, uri=True)
+                    check.execute('PRAGMA schema_version')
+                    check.close()
                     return None, None, 0, None
                 else:
-                    if not os.path.exists(file):
-                        raise SqlError(3201, 'Cannot open backup device \'%s\'.' % file)
                     src, dst = connect(file), connect(db_file(name) or os.path.join(DATA, name + '.sqlite3'))
                 src.backup(dst)
                 src.close()
