@@ -36,13 +36,6 @@ namespace AlbeVex.Tests
 
 		static object Get(object obj, string field, Type t = null) => (t ?? obj.GetType()).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
 
-		/// <summary>Clicks a toolbar button of the main window and returns the child form it opens.</summary>
-		Form Open(string click, string field)
-		{
-			typeof(FrmAlbeVex).GetMethod(click, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty });
-			return (Form)Get(main, field);
-		}
-
 		/// <summary>
 		/// Answers the dialogs a form's load menu opens: message boxes with No, the file dialog with the file.
 		/// After 20 s it ends the form's wait for its load thread, so a load that never finishes fails the test.
@@ -88,7 +81,7 @@ namespace AlbeVex.Tests
 		[Fact]
 		public void Update24hFetchesBackDatedRecordsSavesThemUnderData24hAndLoadsThemBack()
 		{
-			Form f = Open("tsBtn24h_Click", "_f24h");
+			Form f = Open(main, "tsBtn24h_Click", "_f24h");
 			Assert.True(StandInLine.WaitFor(() => ctrl.Parameter[478] == 60, 20));
 			((Button)Get(f, "btn24hUpdate")).PerformClick();
 			var t = ctrl.CymeRoDataSet.tblData24h;
@@ -107,7 +100,7 @@ namespace AlbeVex.Tests
 		[Fact]
 		public void LoggerAddsARowPerTokenRoundSavesThemUnderLogDataAndLoadsThemBack()
 		{
-			Form f = Open("tsBtnLogging_Click", "_fLogging");
+			Form f = Open(main, "tsBtnLogging_Click", "_fLogging");
 			var active = (CheckBox)Get(f, "cbDataLoggingActive");
 			var t = ctrl.CymeRoDataSet.tblDataLog;
 			int rounds = 0;
@@ -129,8 +122,8 @@ namespace AlbeVex.Tests
 			Settings["UseSqlServer"] = true;
 			try
 			{
-				Open("tsBtnLogging_Click", "_fLogging").Close();
-				Open("tsBtnLogging_Click", "_fLogging");
+				Open(main, "tsBtnLogging_Click", "_fLogging").Close();
+				Open(main, "tsBtnLogging_Click", "_fLogging");
 				int dialogs = 0;
 				using (var timer = new Timer { Interval = 200 })
 				{
@@ -150,7 +143,7 @@ namespace AlbeVex.Tests
 		[Fact]
 		public void CurveLabelChangedByRightClickIsKeptInCheckBoxCfgAcrossARestart()
 		{
-			CheckBox cb = ((CymeRoChart)Get(Open("tsBtn24h_Click", "_f24h"), "chart")).Temperature["T1"].CurveCheckBox;
+			CheckBox cb = ((CymeRoChart)Get(Open(main, "tsBtn24h_Click", "_f24h"), "chart")).Temperature["T1"].CurveCheckBox;
 			using (var timer = new Timer { Interval = 200 })
 			{
 				timer.Tick += (s, e) =>

@@ -18,8 +18,6 @@ namespace AlbeVex.Tests
 
         static object Field(object o, string name) => o.GetType().GetField(name, Any).GetValue(o);
 
-        static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
-
         static CymeRoControl Started(StandInLine line)
         {
             var ctrl = new CymeRoControl();

@@ -28,6 +28,16 @@ namespace AlbeVex.Tests
 
         internal static void Click(object owner, string item) => ((ToolStripItem)Field(owner, item)).PerformClick();
 
+        internal static object Call(object owner, string name, params object[] args) =>
+            owner.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
+
+        /// <summary>Clicks a toolbar button of the main window (its handler) and returns the child form it opens.</summary>
+        internal static Form Open(FrmAlbeVex main, string click, string field)
+        {
+            Call(main, click, null, EventArgs.Empty);
+            return (Form)Field(main, field);
+        }
+
         internal static void SetPrg(string field, object value) =>
             Prg.GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
 

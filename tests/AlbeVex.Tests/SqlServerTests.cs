@@ -60,8 +60,6 @@ namespace AlbeVex.Tests
 			Settings.Save();
 		}
 
-		static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
-
 		/// <summary>A method of the program's (internal) CymeRoSqlSrv, on a new instance as its callers make one.</summary>
 		static object Sql(string method, params object[] args)
 		{
@@ -91,12 +89,6 @@ namespace AlbeVex.Tests
 			Assert.True((bool)Sql("CommitLogData", ds.tblDataLog));
 		}
 
-		Form Open(string click, string field)
-		{
-			Call(main, click, null, EventArgs.Empty);
-			return (Form)Field(main, field);
-		}
-
 		[Fact]
 		public void CheckAvailabilityAndCreateDatabaseWriteTheTablesAndSwitchSqlOn()
 		{
@@ -120,7 +112,7 @@ namespace AlbeVex.Tests
 			{
 				ctrl.SerialPort.PortName = line.PcPort;
 				ctrl.Start();
-				Form f = Open("tsBtn24h_Click", "_f24h");
+				Form f = Open(main, "tsBtn24h_Click", "_f24h");
 				Assert.True(StandInLine.WaitFor(() => ctrl.Parameter[478] == 60, 20));
 				((Button)Field(f, "btn24hUpdate")).PerformClick();
 				Assert.True(StandInLine.WaitFor(() => ctrl.CymeRoDataSet.tblData24h.Rows.Count > 0, 20));
@@ -131,7 +123,7 @@ namespace AlbeVex.Tests
 				Settings["DataLoggingActive"] = false;
 
 				// T6 (5 degrees above the outside temperature) as the last token round left it, which Close committed
-				Open("tsBtnTables_Click", "_fTables").Close();
+				Open(main, "tsBtnTables_Click", "_fTables").Close();
 				double t6 = ctrl.CymeRoDataSet.tblTemperatures.ElementAt(5).channelValue;
 				var back = new CymeRoDataSet();
 				Sql("FillDataSetForStartUp", back);
@@ -183,7 +175,7 @@ namespace AlbeVex.Tests
 				{ SelectMode.smDynHours, new[] { now.AddHours(-1) } },
 				{ SelectMode.smWindow, new[] { window } },
 			};
-			Form f24h = Open("tsBtn24h_Click", "_f24h"), fLog = Open("tsBtnLogging_Click", "_fLogging");
+			Form f24h = Open(main, "tsBtn24h_Click", "_f24h"), fLog = Open(main, "tsBtnLogging_Click", "_fLogging");
 			try
 			{
 				foreach (var mode in expected)
