@@ -272,9 +272,9 @@ namespace AlbeVex
 				nudDynHours.Value = (decimal)Properties.Settings.Default.DataDepthDynHours;
 				nudDataRecordCount.Value = (decimal)Properties.Settings.Default.DataDepthRecordCount;
 				dtpWindowStart.Value = DateTime.Now;
-				dtpWindowStart.Text = DateTime.Today.ToString();
+				dtpWindowStart.Value = DateTime.Today;
 				dtpWindowEnd.Value = DateTime.Now;
-				dtpWindowEnd.Text = DateTime.Today.ToString();
+				dtpWindowEnd.Value = DateTime.Today;
 			}
 			catch(Exception ex)
 			{

@@ -161,6 +161,8 @@ namespace AlbeVex
             }
             try
             {
+                // Polling ends here even if closing the port fails below.
+                this.pollThread = null;
                 if (this.serialPort != null)
                 {
                     if (this.serialPort.IsOpen)
@@ -185,6 +187,8 @@ namespace AlbeVex
         {
             try
             {
+                // Polling ends with the port, even if closing fails; Open starts it again.
+                this.pollThread = null;
                 // After Dispose the port is null, so this call fails and is only logged.
                 this.serialPort.Close();
             }
@@ -239,15 +243,16 @@ namespace AlbeVex
             }
         }   //fin metodo Open
 
-        private System.Threading.Thread pollThread;
+        private volatile System.Threading.Thread pollThread;
 
         /// <summary>
         /// Under Mono: calls the DataReceived handler whenever bytes wait on the open port, until
-        /// Dispose.
+        /// Close or Dispose. A failing port (its device gone) is reported once and polled no more
+        /// until it is opened again.
         /// </summary>
         private void PollReceive()
         {
-            while (!this.disposed)
+            while (this.pollThread == System.Threading.Thread.CurrentThread)
             {
                 try
                 {
@@ -261,6 +266,7 @@ namespace AlbeVex
                     Diagnose lDiagnose = global::NorneLor.Diagnose.FileDiagnose.Instance;
                     lDiagnose.ReportError("Exception in SerialPortGarderia.PollReceive :" +
                                         ex.Message);
+                    return;
                 }
             }
         }

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -96,6 +97,58 @@ namespace AlbeVex.Tests
                 line.StartStandIn();
                 Assert.True(StandInLine.WaitFor(() => status.Text == "Online", 10));
                 Assert.False(timer.Enabled);
+                ctrl.SyncControl = null;
+            }
+        }
+
+        static int PollReceiveLines()
+        {
+            using (var log = new StreamReader(new FileStream(NorneLor.Diagnose.FileDiagnose.Instance.DiagFile, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite), System.Text.Encoding.Unicode))
+                return System.Text.RegularExpressions.Regex.Matches(log.ReadToEnd(), "PollReceive").Count;
+        }
+
+        // The pty pair removed, as an unplugged adapter takes its port away: the poll thread reports
+        // it once and stops; the pair made again comes back Online through the main window's reset
+        // (its 3-min timer's handler called directly), the message boxes of the token offers on the
+        // missing port answered.
+        [Fact]
+        public void LineWhoseDeviceWentAwayCostsNothingAndComesBackOnline()
+        {
+            using (var line = new StandInLine())
+            using (var ctrl = Started(line))
+            using (var main = MainWindow(ctrl))
+            {
+                Settings["ComPort"] = line.PcPort;
+                var status = (ToolStripStatusLabel)Field(main, "stlblLineStatus");
+                Assert.True(StandInLine.WaitFor(() => status.Text == "Online", 10));
+                ctrl.GetType().GetField("maxActionTime", Any).SetValue(ctrl, 2);
+
+                int before = PollReceiveLines();
+                TimeSpan cpu = System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime;
+                line.Disconnect();
+                StandInLine.WaitFor(() => false, 4);
+                Assert.True((System.Diagnostics.Process.GetCurrentProcess().TotalProcessorTime - cpu).TotalSeconds < 1.5);
+                Assert.InRange(PollReceiveLines() - before, 0, 3);
+                Assert.Equal("Offline", status.Text);
+
+                line.Connect();
+                line.StartStandIn();
+                using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
+                {
+                    // the boxes run on the controller's thread, so the list may change while it is read
+                    closer.Tick += (s, e) =>
+                    {
+                        try
+                        {
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                                f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
+                        }
+                        catch (InvalidOperationException) { }
+                    };
+                    closer.Start();
+                    Call(main, "CymeroCtrlResetTimerElapsed", Field(main, "_cymeroCtrlResetTimer"), null);
+                    Assert.True(StandInLine.WaitFor(() => status.Text == "Online", 20));
+                }
                 ctrl.SyncControl = null;
             }
         }

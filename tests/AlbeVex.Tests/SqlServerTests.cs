@@ -21,6 +21,8 @@ namespace AlbeVex.Tests
 		readonly CymeRoControl ctrl = new CymeRoControl();
 		readonly FrmAlbeVex main;
 		readonly FormSettings settings;
+		// a line a test opens, removed after the controller is disposed
+		StandInLine line;
 		readonly Timer closer = new Timer { Interval = 100 };
 		// message boxes shown, each answered with Answer
 		readonly List<string> messages = new List<string>();
@@ -55,6 +57,7 @@ namespace AlbeVex.Tests
 			settings.Close();
 			main.Close();
 			ctrl.Dispose();
+			line?.Dispose();
 			Settings["UseSqlServer"] = false;
 			Settings["CymeRoConnectionStr"] = Settings.Properties["CymeRoConnectionStr"].DefaultValue;
 			Settings.Save();
@@ -108,29 +111,27 @@ namespace AlbeVex.Tests
 		[Fact]
 		public void UpdateLoggerAndTablesCommitToTheDatabase()
 		{
-			using (var line = new StandInLine())
-			{
-				ctrl.SerialPort.PortName = line.PcPort;
-				ctrl.Start();
-				Form f = Open(main, "tsBtn24h_Click", "_f24h");
-				Assert.True(StandInLine.WaitFor(() => ctrl.Parameter[478] == 60, 20));
-				((Button)Field(f, "btn24hUpdate")).PerformClick();
-				Assert.True(StandInLine.WaitFor(() => ctrl.CymeRoDataSet.tblData24h.Rows.Count > 0, 20));
-				Assert.Equal(ctrl.CymeRoDataSet.tblData24h.Rows.Count, Count("tblData24h"));
+			line = new StandInLine();
+			ctrl.SerialPort.PortName = line.PcPort;
+			ctrl.Start();
+			Form f = Open(main, "tsBtn24h_Click", "_f24h");
+			Assert.True(StandInLine.WaitFor(() => ctrl.Parameter[478] == 60, 20));
+			((Button)Field(f, "btn24hUpdate")).PerformClick();
+			Assert.True(StandInLine.WaitFor(() => ctrl.CymeRoDataSet.tblData24h.Rows.Count > 0, 20));
+			Assert.Equal(ctrl.CymeRoDataSet.tblData24h.Rows.Count, Count("tblData24h"));
 
-				Settings["DataLoggingActive"] = true;
-				Assert.True(StandInLine.WaitFor(() => Count("tblDataLog") >= 3, 20));
-				Settings["DataLoggingActive"] = false;
+			Settings["DataLoggingActive"] = true;
+			Assert.True(StandInLine.WaitFor(() => Count("tblDataLog") >= 3, 20));
+			Settings["DataLoggingActive"] = false;
 
-				// T6 (5 degrees above the outside temperature) as the last token round left it, which Close committed
-				Open(main, "tsBtnTables_Click", "_fTables").Close();
-				double t6 = ctrl.CymeRoDataSet.tblTemperatures.ElementAt(5).channelValue;
-				var back = new CymeRoDataSet();
-				Sql("FillDataSetForStartUp", back);
-				Assert.NotEqual(0.0, t6);
-				Assert.Equal(t6, back.tblTemperatures.ElementAt(5).channelValue);
-				Assert.Empty(messages);
-			}
+			// T6 (5 degrees above the outside temperature) as the last token round left it, which Close committed
+			Open(main, "tsBtnTables_Click", "_fTables").Close();
+			double t6 = ctrl.CymeRoDataSet.tblTemperatures.ElementAt(5).channelValue;
+			var back = new CymeRoDataSet();
+			Sql("FillDataSetForStartUp", back);
+			Assert.NotEqual(0.0, t6);
+			Assert.Equal(t6, back.tblTemperatures.ElementAt(5).channelValue);
+			Assert.Empty(messages);
 		}
 
 		// A commit with a timestamp that is stored already strips it and stores the rest.
@@ -158,8 +159,22 @@ namespace AlbeVex.Tests
 			}
 		}
 
+		/// <summary>"von SQL Server laden": the tblDataLog records FormSqlSelect selects, as it opens, with the choice made.</summary>
+		static DateTime[] Selected(Action<FormSqlSelect> choose)
+		{
+			using (var select = new FormSqlSelect("tblDataLog"))
+			{
+				select.Show();
+				choose(select);
+				((Button)Field(select, "btnOk")).PerformClick();
+				var t = new CymeRoDataSet().tblDataLog;
+				select.DataAdapter.Fill(t);
+				return t.Select(r => r.logTimeStamp).ToArray();
+			}
+		}
+
 		// 24h and logger load the stored records as the data depth says: the newest n, since a time, between two times;
-		// "von SQL Server laden" (FormSqlSelect) the newest n.
+		// "von SQL Server laden" (FormSqlSelect) the newest n, and with a window from today to tomorrow all of today.
 		[Fact]
 		public void StoredRecordsAreLoadedByDataDepth()
 		{
@@ -186,17 +201,22 @@ namespace AlbeVex.Tests
 					Assert.Equal(mode.Value.Select(t => t.ToString("s")), ctrl.CymeRoDataSet.tblData24h.Select(r => r.logTimeStamp.ToString("s")));
 					Assert.Equal(mode.Value.Select(t => t.ToString("s")), ctrl.CymeRoDataSet.tblDataLog.Select(r => r.logTimeStamp.ToString("s")));
 				}
-				using (var select = new FormSqlSelect("tblDataLog"))
+				DateTime[] newest = Selected(select =>
 				{
-					select.Show();
 					((RadioButton)Field(select, "rbMaxDataRecords")).Checked = true;
 					((NumericUpDown)Field(select, "nudDataRecordCount")).Value = 1;
-					((Button)Field(select, "btnOk")).PerformClick();
-					var t = new CymeRoDataSet().tblDataLog;
-					select.DataAdapter.Fill(t);
-					Assert.Equal(now.AddHours(-1).ToString("s"), t.ElementAt(0).logTimeStamp.ToString("s"));
-					Assert.Single(t.Rows.Cast<DataRow>());
-				}
+				});
+				Assert.Equal(new[] { now.AddHours(-1).ToString("s") }, newest.Select(t => t.ToString("s")));
+
+				// the window's end moved one day on, as its picker changes only the date
+				Store(DateTime.Today.AddSeconds(1));
+				DateTime[] today = Selected(select =>
+				{
+					((RadioButton)Field(select, "rbWindow")).Checked = true;
+					var end = (DateTimePicker)Field(select, "dtpWindowEnd");
+					end.Value = end.Value.AddDays(1);
+				});
+				Assert.Equal(new[] { now.AddHours(-1), DateTime.Today.AddSeconds(1) }.Where(t => t.Date == DateTime.Today).Select(t => t.ToString("s")), today.Select(t => t.ToString("s")));
 			}
 			finally
 			{

@@ -20,11 +20,24 @@ namespace AlbeVex.Tests
 			string name = Path.Combine(Path.GetTempPath(), "albevex-" + Guid.NewGuid().ToString("N").Substring(0, 8));
 			PcPort = name + "-pc";
 			DevPort = name + "-dev";
+			Connect();
+			if (startStandIn)
+				StartStandIn();
+		}
+
+		/// <summary>Makes the pty pair under the line's names (again, after Disconnect).</summary>
+		public void Connect()
+		{
 			socat = Process.Start(new ProcessStartInfo("socat", string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", DevPort, PcPort)) { UseShellExecute = false });
 			for (int i = 0; i < 50 && !(File.Exists(PcPort) && File.Exists(DevPort)); i++)
 				Thread.Sleep(100);
-			if (startStandIn)
-				StartStandIn();
+		}
+
+		/// <summary>Stops the stand-in and removes the pty pair, as an unplugged serial adapter does.</summary>
+		public void Disconnect()
+		{
+			StopStandIn();
+			try { if (!socat.HasExited) socat.Kill(); socat.WaitForExit(2000); } catch (Exception) { }
 		}
 
 		/// <summary>Starts the stand-in on the device end (again, after StopStandIn).</summary>
@@ -53,10 +66,6 @@ namespace AlbeVex.Tests
 			return true;
 		}
 
-		public void Dispose()
-		{
-			StopStandIn();
-			try { if (!socat.HasExited) socat.Kill(); socat.WaitForExit(2000); } catch (Exception) { }
-		}
+		public void Dispose() => Disconnect();
 	}
 }
