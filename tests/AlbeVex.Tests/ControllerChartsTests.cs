@@ -49,7 +49,7 @@ namespace AlbeVex.Tests
 			{
 				if (++ticks == 80)
 					form.GetType().GetField("loadThreadNotDone", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, false);
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+				foreach (Form f in MessageBoxes())
 					f.DialogResult = DialogResult.No;
 				var open = (Button)Get(dlg, "openSaveButton", typeof(FileDialog));
 				if (open.FindForm()?.Visible == true)

@@ -2,7 +2,6 @@ using System;
 using System.Configuration;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -140,7 +139,7 @@ namespace AlbeVex.Tests
                     {
                         try
                         {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                            foreach (Form f in MessageBoxes())
                                 f.BeginInvoke((Action)(() => f.DialogResult = DialogResult.OK));
                         }
                         catch (InvalidOperationException) { }

@@ -28,6 +28,9 @@ namespace AlbeVex.Tests
 
         internal static void Click(object owner, string item) => ((ToolStripItem)Field(owner, item)).PerformClick();
 
+        /// <summary>The message boxes open now, on whichever thread.</summary>
+        internal static Form[] MessageBoxes() => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray();
+
         internal static object Call(object owner, string name, params object[] args) =>
             owner.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, args);
 

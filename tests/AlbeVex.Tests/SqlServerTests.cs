@@ -32,7 +32,7 @@ namespace AlbeVex.Tests
 		{
 			closer.Tick += (s, e) =>
 			{
-				foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+				foreach (Form f in MessageBoxes())
 				{
 					messages.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
 					f.DialogResult = Answer;
@@ -159,8 +159,8 @@ namespace AlbeVex.Tests
 			}
 		}
 
-		/// <summary>"von SQL Server laden": the tblDataLog records FormSqlSelect selects, as it opens, with the choice made.</summary>
-		static DateTime[] Selected(Action<FormSqlSelect> choose)
+		/// <summary>"von SQL Server laden": the time stamps of the tblDataLog records FormSqlSelect selects, as it opens, with the choice made.</summary>
+		static string[] Selected(Action<FormSqlSelect> choose)
 		{
 			using (var select = new FormSqlSelect("tblDataLog"))
 			{
@@ -169,7 +169,7 @@ namespace AlbeVex.Tests
 				((Button)Field(select, "btnOk")).PerformClick();
 				var t = new CymeRoDataSet().tblDataLog;
 				select.DataAdapter.Fill(t);
-				return t.Select(r => r.logTimeStamp).ToArray();
+				return t.Select(r => r.logTimeStamp.ToString("s")).ToArray();
 			}
 		}
 
@@ -201,22 +201,21 @@ namespace AlbeVex.Tests
 					Assert.Equal(mode.Value.Select(t => t.ToString("s")), ctrl.CymeRoDataSet.tblData24h.Select(r => r.logTimeStamp.ToString("s")));
 					Assert.Equal(mode.Value.Select(t => t.ToString("s")), ctrl.CymeRoDataSet.tblDataLog.Select(r => r.logTimeStamp.ToString("s")));
 				}
-				DateTime[] newest = Selected(select =>
+				Assert.Equal(new[] { now.AddHours(-1).ToString("s") }, Selected(select =>
 				{
 					((RadioButton)Field(select, "rbMaxDataRecords")).Checked = true;
 					((NumericUpDown)Field(select, "nudDataRecordCount")).Value = 1;
-				});
-				Assert.Equal(new[] { now.AddHours(-1).ToString("s") }, newest.Select(t => t.ToString("s")));
+				}));
 
 				// the window's end moved one day on, as its picker changes only the date
-				Store(DateTime.Today.AddSeconds(1));
-				DateTime[] today = Selected(select =>
+				DateTime early = DateTime.Today.AddSeconds(1);
+				Store(early);
+				Assert.Equal(new[] { now.AddHours(-1), early }.Where(t => t.Date == DateTime.Today).Select(t => t.ToString("s")), Selected(select =>
 				{
 					((RadioButton)Field(select, "rbWindow")).Checked = true;
 					var end = (DateTimePicker)Field(select, "dtpWindowEnd");
 					end.Value = end.Value.AddDays(1);
-				});
-				Assert.Equal(new[] { now.AddHours(-1), DateTime.Today.AddSeconds(1) }.Where(t => t.Date == DateTime.Today).Select(t => t.ToString("s")), today.Select(t => t.ToString("s")));
+				}));
 			}
 			finally
 			{
