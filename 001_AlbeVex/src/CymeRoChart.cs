@@ -524,18 +524,20 @@ namespace AlbeVex
             aIdx = -1;
             try
             {
-                Graphics g = this.CreateGraphics();
-                object nearestObject;
-
-                foreach (GraphPane pane in this.MasterPane.PaneList)
+                using (Graphics g = this.CreateGraphics())
                 {
-                    pane.FindNearestObject(aMousePt, g, out nearestObject, out aIdx);
-                    if (nearestObject is LineItem)
+                    object nearestObject;
+
+                    foreach (GraphPane pane in this.MasterPane.PaneList)
                     {
-                        return nearestObject as LineItem;
+                        pane.FindNearestObject(aMousePt, g, out nearestObject, out aIdx);
+                        if (nearestObject is LineItem)
+                        {
+                            return nearestObject as LineItem;
+                        }
                     }
+                    return null;
                 }
-                return null;
             }
             catch (Exception ex)
             {
@@ -1093,6 +1095,10 @@ namespace AlbeVex
                     foreach (LineItem curve in pane.CurveList)
                     {
                         if (curve.Points is DataSourcePointList)
+                        {
+                            continue;
+                        }
+                        if (curve == cursorLineAnalog || curve == cursorLineDigital)
                         {
                             continue;
                         }
