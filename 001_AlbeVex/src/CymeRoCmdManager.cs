@@ -416,11 +416,18 @@ namespace AlbeVex
         FileDiagnose.Instance.ReportError("Exception in CymeRoCmdManager.OnSerialReceive :" + ex.Message);
         // Dumps the whole receive buffer to a file for later analysis of the bytes that caused the
         // exception.
-        rcvStream.Position = 0;
-        System.IO.FileStream fileStream = new System.IO.FileStream(@"D:\temp\badStream.bin", System.IO.FileMode.Create);
-        ((System.IO.MemoryStream)(rcvStream)).WriteTo(fileStream);
-        fileStream.Close();
-        FileDiagnose.Instance.ReportError("Stream Written...");
+        try
+        {
+          rcvStream.Position = 0;
+          System.IO.FileStream fileStream = new System.IO.FileStream(@"D:\temp\badStream.bin", System.IO.FileMode.Create);
+          ((System.IO.MemoryStream)(rcvStream)).WriteTo(fileStream);
+          fileStream.Close();
+          FileDiagnose.Instance.ReportError("Stream Written...");
+        }
+        catch (Exception dumpEx)
+        {
+          FileDiagnose.Instance.ReportError("Exception in CymeRoCmdManager.OnSerialReceive :" + dumpEx.Message);
+        }
       }
     }
 
@@ -461,6 +468,8 @@ namespace AlbeVex
         currentCmd = new CymeRoCmd();
         while (!rcvThreadTerminate)
         {
+          try
+          {
           // The timeout lets the loop check rcvThreadTerminate at least every 500 ms even without
           // data.
           if (msgRcvEvent.WaitOne(sRcvTimerInterval, false))
@@ -496,11 +505,16 @@ namespace AlbeVex
                       {
                         FileDiagnose.Instance.ReportError(String.Format("CymeRoCmdManager.ProcessReceivedBytes : cmdLen ({0}) > CmdMaxLen {1}", cmdLen, cCmdMaxLen));
                         rcvStream.SetLength(0);
+                        state = ReceiveState.rsSearchingStart;
+                        rcvloop = false;
                       }
+                      else
+                      {
                       // The frame is 8 bytes longer than the length field, for example a field of
                       // 10 gives 18 bytes in all.
                       cmdLen = (ushort)(cmdLen + 8);
                       state = ReceiveState.rsLengthKnown;
+                      }
                     }
                   }
                   else
@@ -562,6 +576,13 @@ namespace AlbeVex
                   break;
               }
             }
+          }
+          }
+          catch (Exception ex)
+          {
+            FileDiagnose.Instance.ReportError("Exception in CymeRoCmdManager.ProcessReceivedBytes :" + ex.Message);
+            state = ReceiveState.rsSearchingStart;
+            currentCmd = new CymeRoCmd();
           }
         }
       }
