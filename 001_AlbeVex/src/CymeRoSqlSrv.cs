@@ -55,7 +55,7 @@ namespace AlbeVex
                 {
                     // After cleanup the retry can only fail again for a reason other than a
                     // duplicate timestamp, so at most one more update is run per failure.
-                    if (!this.CommitData24h(t))
+                    if (!this.updateData24h(t))
                     {
                         FileDiagnose.Instance.ReportError("CymeRoSqlSrv.CommitData24h wiederholt fehlgeschlagen!");
                         return flag;
@@ -64,6 +64,21 @@ namespace AlbeVex
                 }
             }
             return flag;
+        }
+
+        private bool updateData24h(CymeRoDataSet.tblData24hDataTable t)
+        {
+            try
+            {
+                tblData24hTableAdapter adapter = new tblData24hTableAdapter();
+                adapter.Connection.ConnectionString = Settings.Default.CymeRoConnectionStr;
+                adapter.Update(t);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>
@@ -85,7 +100,7 @@ namespace AlbeVex
             {
                 if (this.clearTblLogFromDuplicates(t))
                 {
-                    if (!this.CommitLogData(t))
+                    if (!this.updateDataLog(t))
                     {
                         // This message names CommitData24h even though it is reported from the
                         // log-table path.
@@ -96,6 +111,21 @@ namespace AlbeVex
                 }
             }
             return flag;
+        }
+
+        private bool updateDataLog(CymeRoDataSet.tblDataLogDataTable t)
+        {
+            try
+            {
+                tblDataLogTableAdapter adapter = new tblDataLogTableAdapter();
+                adapter.Connection.ConnectionString = Settings.Default.CymeRoConnectionStr;
+                adapter.Update(t);
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
         }
 
         /// <summary>
