@@ -63,6 +63,7 @@ namespace AlbeVex
                 catch
                 {
                     cbCfg = new CheckBoxCfg();
+                    cbCfg.Text = cb.Text;
                     PrgAlbeVex.CheckboxDic.Dictionary[cb.Text] = cbCfg;
                 }
                 dlg.pgCheckBox.SelectedObject = cbCfg;
