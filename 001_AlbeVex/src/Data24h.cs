@@ -38,10 +38,10 @@ namespace AlbeVex
                 if (aCmd.ReadByte() != 0xff)
                     return;
 
-                // A record needs 26 bytes after the marker: 1 flow, 2 temperatures, 1 skipped
+                // A record needs 25 bytes after the marker: 1 flow, 2 temperatures, 1 skipped
                 // byte, 2 output bytes, 3 set points and 16 sensors. A shorter tail is left
                 // unparsed.
-                if (((aCmd.Length) - aCmd.Position) < 26)
+                if (((aCmd.Length) - aCmd.Position) < 25)
                     return;
 
                 durchfluss = aCmd.ReadByte();
