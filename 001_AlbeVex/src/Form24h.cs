@@ -120,6 +120,7 @@ namespace AlbeVex {
         private CheckBox cbSqlSrvBlocked;
         private Label lblRecordCnt;
         private bool loadThreadNotDone = true;
+        private bool sqlCommitFailed = false;
         private string wndTitle = string.Empty;
 
         /// <summary>
@@ -552,6 +553,8 @@ namespace AlbeVex {
                 // Detaching first keeps the table, which outlives this form, from calling back
                 // into a closed chart.
                 this.cymeRoCtrl.CymeRoDataSet.tblData24h.TableCleared -= new DataTableClearEventHandler(this.Data24h_TableCleared);
+                this.cymeRoCtrl.CymeRoDataSet.tblParameter.RowChanged -= new DataRowChangeEventHandler(this.Parameter_RowChanged);
+                this.cymeRoCtrl.OnReset -= new EventHandler(this.cymeRoCtrl_OnReset);
                 // Unchecking the log mode disposes the log timer through cbLogMode_CheckedChanged.
                 this.cbLogMode.Checked = false;
                 this.DynamicMenuUnload();
@@ -697,6 +700,7 @@ namespace AlbeVex {
                 this.Invoke(e, new object[] { this, null });
             } catch(Exception ex) {
                 FileDiagnose.Instance.ReportError("Exception in Form24h.LoadXml :" + ex.Message);
+                this.BeginInvoke(new MethodInvoker(delegate { this.loadThreadNotDone = false; }));
             }
         }
 
@@ -1044,13 +1048,16 @@ namespace AlbeVex {
             
             try {
                 // Without accumulation the current data is stored first, in the database or as a
-                // file, and then cleared, so each fetch starts a new set.
+                // file, and then cleared, so each fetch starts a new set. A failed database commit
+                // keeps the data.
                 if (!this.cbAccumulate.Checked) {
                     if (AlbeVex.Properties.Settings.Default.UseSqlServer) {
                         this.Update24hDataInSqlSrv();
                     } else {
                         this.Data24hSaveToFile(this, null);
                     }
+                }
+                if (!this.cbAccumulate.Checked && !this.sqlCommitFailed) {
                     // MaxTime is reset so Update24hGraphs plots every newly fetched row.
                     this.cymeRoCtrl.CymeRoDataSet.tblData24h.Clear();
                     this.chart.Clear();
@@ -1251,14 +1258,16 @@ namespace AlbeVex {
         /// Schreibe Log-Daten in den DB-Server
         /// </summary>
         private void Update24hDataInSqlSrv() {
+            this.sqlCommitFailed = false;
             try {
                 // Nothing is written while the blocked box is checked or SQL Server is off.
                 if (this.cbSqlSrvBlocked.Checked)return;
                 if (!AlbeVex.Properties.Settings.Default.UseSqlServer)return;
                 CymeRoSqlSrv oskSql = new CymeRoSqlSrv();
-                oskSql.CommitData24h(this.cymeRoCtrl.CymeRoDataSet.tblData24h);
+                this.sqlCommitFailed = !oskSql.CommitData24h(this.cymeRoCtrl.CymeRoDataSet.tblData24h);
             } catch (Exception ex) {
                 FileDiagnose.Instance.ReportError("Form24h.Update24hDataInSqlSrv : " + ex.Message);
+                this.sqlCommitFailed = true;
             }
         }
 
