@@ -546,6 +546,7 @@ namespace AlbeVex
 				}
 				LoadSchemaImage();
 				RefreshControls();
+				InitTextCtrls();
 			}
 			catch (Exception ex) {
 				FileDiagnose.Instance.ReportError("Exception in FormActualData.OnFormLoad :" + ex.Message);
