@@ -94,9 +94,6 @@ namespace AlbeVex
       try
       {
         Validate();
-        // The port is closed before PortName is changed, because SerialPort rejects a name change
-        // while open. It is reopened further down.
-        cymeRoCtrl.SerialPort.Close();
         
         Settings.Default.ComPort = this.cbxPort.Text;
         // Convert.ToInt32 and Int32.Parse throw on non-numeric text. The outer catch then closes
@@ -157,6 +154,9 @@ namespace AlbeVex
         Settings.Default.Save(); 
         
         FileDiagnose.Instance.VerboseLevel = (VerboseLevel)Settings.Default.VerboseLevel;
+        // The port is closed before PortName is changed, because SerialPort rejects a name change
+        // while open. It is reopened below.
+        cymeRoCtrl.SerialPort.Close();
         cymeRoCtrl.SerialPort.PortName = Settings.Default.ComPort;
         cymeRoCtrl.ActionInterval = Settings.Default.SerUpdateInterval;
         cymeRoCtrl.SerialPort.Open();
@@ -533,6 +533,7 @@ namespace AlbeVex
       {
         FileDiagnose.Instance.ReportError(
           "Exception in FormSettings.BackupSqlSrvExpress :" + ex.Message);
+        throw;
       }
     }
 
@@ -707,6 +708,7 @@ namespace AlbeVex
       {
         FileDiagnose.Instance.ReportError(
           "Exception in FormSettings.RestoreSqlSrvExpress :" + ex.Message);
+        throw;
       }
     }
 
