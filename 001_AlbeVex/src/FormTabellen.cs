@@ -106,10 +106,10 @@ namespace AlbeVex
     void cymeRoCtrl_OnCymeRoEvent(object sender, EventArgs e)
     {
       // Update the parameter visualisation
-      for (int ix = 0; ix < Parameter.ParameterCnt; ix++)
+      for (int ix = 0; ix < paramVisuList.Count; ix++)
       {
-        // Refreshes every wrapper from its row after each controller event. This relies on
-        // paramVisuList holding exactly ParameterCnt entries.
+        // Refreshes every wrapper from its row after each controller event. Only the entries
+        // present in paramVisuList are refreshed.
         paramVisuList[ix].LoadFromDataRow();
       }
 
@@ -218,11 +218,11 @@ namespace AlbeVex
         {
           // The commit and the write-back of the displayed parameters happen only when the SQL
           // server setting is on.
-          CymeRoSqlSrv theSqlSrv = new CymeRoSqlSrv();
-          theSqlSrv.CommitDefTables(cymeRoCtrl.CymeRoDataSet);
-
           // Update the parameters from the displayed table
           UpdateParamVisu();
+
+          CymeRoSqlSrv theSqlSrv = new CymeRoSqlSrv();
+          theSqlSrv.CommitDefTables(cymeRoCtrl.CymeRoDataSet);
         }
       }
       catch (Exception ex)
@@ -233,11 +233,11 @@ namespace AlbeVex
 
     /// <summary>
     /// Copies each edited wrapper back into its table row and stores its chosen type in the
-    /// settings. The list must hold ParameterCnt entries.
+    /// settings.
     /// </summary>
     private void UpdateParamVisu()
     {
-      for (int ix = 0; ix < Parameter.ParameterCnt; ix++)
+      for (int ix = 0; ix < paramVisuList.Count; ix++)
       {
         paramVisuList[ix].UpdateParamRow();
         PrgAlbeVex.settings.ParamTypes[ix] = paramVisuList[ix].Type;
