@@ -212,6 +212,8 @@ namespace AlbeVex
             {
                 FileDiagnose.Instance.ReportError("FrmBraradorWeb.tmrScannHtm_Tick : " + exception.Message);
                 FileDiagnose.Instance.ReportError("StackTrace : " + exception.StackTrace);
+
+                tmrScannHtm.Tick += new EventHandler(tmrScannHtm_Tick);
             }
         }
 
