@@ -77,10 +77,10 @@ namespace AlbeVex
                 {
                     if (this.syncControl != null)
                     {
-                        // Invoke runs the handler on the control's UI thread and blocks this port
-                        // thread until the handler returns. It throws if the control has no window
+                        // BeginInvoke queues the handler on the control's UI thread and returns
+                        // without waiting for it. It throws if the control has no window
                         // handle yet, and the catch below logs that.
-                        this.syncControl.Invoke(this.OnRcvEventObj, new object[] { this, lSerialRcvEventArgs });
+                        this.syncControl.BeginInvoke(this.OnRcvEventObj, new object[] { this, lSerialRcvEventArgs });
                     }
                     else
                     {
