@@ -362,6 +362,7 @@ namespace AlbeVex
                 }
                 else
                 {
+                    LineItem.IsVisible = false;
                     curveCheckBox.Checked = false;
                 }
             }
@@ -434,8 +435,8 @@ namespace AlbeVex
         public SensorState SensorStatus
         {
             get { return sensorStatus; }
-            // Setting a non-Ok state unticks the checkbox, and through OnCheckChanged this hides
-            // the curve only when the state is Ok again.
+            // Setting a non-Ok state unticks the checkbox, and through OnCheckChanged this also
+            // hides the curve.
             set 
             {
                 try
