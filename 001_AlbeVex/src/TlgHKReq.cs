@@ -26,6 +26,8 @@ namespace AlbeVex
 
         public TlgHKReq() : base(false)
         {
+            TlgNo = (ushort) cTlgNo;
+            Init();
         }
 
         public TlgHKReq(bool doSwap) : base(doSwap)
