@@ -26,11 +26,13 @@ namespace AlbeVex
   }
 
   /// <summary>
-  /// This constructor sets neither TlgNo nor swapping, unlike the other two.
+  /// This constructor sets TlgNo but does not enable swapping.
   /// </summary>
   public TlgParamReq()
    : base(false)
   {
+   TlgNo = (UInt16)cTlgNo;
+   Init();
   }
 
   public TlgParamReq(bool doSwap)
