@@ -21,7 +21,7 @@ namespace AlbeVex.WCFService
 
         /// <summary>
         /// Writes a circuit's parameters into the values and then queues a WriteParameter task;
-        /// errors are only logged, never returned to the caller.
+        /// errors are logged and passed on to the caller.
         /// </summary>
         public void SetHeatingCircuit(HeatingCircuitData heatingCircuitData, int heatingCircuitId)
         {
@@ -43,11 +43,12 @@ namespace AlbeVex.WCFService
             {
                 FileDiagnose.Instance.ReportError("Exception in CymeroWcfSrv.SetHeatingCircuit :" + ex.Message);
                 FileDiagnose.Instance.ReportError("StackTrace :" + ex.StackTrace);
+                throw;
             }
         }
 
         /// <summary>
-        /// On failure the caller still gets a default HeatingCircuitData rather than an error.
+        /// On failure the error is logged and passed on to the caller.
         /// </summary>
         public HeatingCircuitData GetHeatingCircuit(int heatingCircuitId)
         {
@@ -66,6 +67,7 @@ namespace AlbeVex.WCFService
             {
                 FileDiagnose.Instance.ReportError("Exception in CymeroWcfSrv.GetHeatingCircuit :" + ex.Message);
                 FileDiagnose.Instance.ReportError("StackTrace :" + ex.StackTrace);
+                throw;
             }
             return heatingCircuitData;
         }
