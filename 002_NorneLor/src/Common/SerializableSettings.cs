@@ -85,9 +85,8 @@ namespace NorneLor.Common
         /// <param name="savePath"></param>
         public virtual void Save(string savePath)
         {
-            // The savePath parameter is ignored and the SavePath property is used, so it must be
-            // set before calling Save.
-            BinarySaveSettings(this.SavePath, this);
+            // The savePath parameter is used when given; otherwise the SavePath property is used.
+            BinarySaveSettings(savePath ?? this.SavePath, this);
         }
 
         public string SavePath
