@@ -179,9 +179,8 @@ namespace NorneLor.Common
         /// <returns></returns>
         public virtual string ReadString(int strLen, Type strlenType, bool readStrLen)
         {
-            // When readStrLen is true the prefix type decides the prefix width; long is accepted
-            // by the matching writer but rejected here with an ArgumentException, which is caught
-            // and logged.
+            // When readStrLen is true the prefix type decides the prefix width; other types are
+            // rejected here with an ArgumentException, which is caught and logged.
             try
             {
                 int strlen = strLen;
@@ -194,6 +193,8 @@ namespace NorneLor.Common
                         strlen = this.ReadWord();
                     else if (strlenType == typeof(int))
                         strlen = this.ReadInt32();
+                    else if (strlenType == typeof(long))
+                        strlen = (int)this.ReadInt64();
                     else
                         throw new ArgumentException(
                         string.Format("strlenType {0} is not processed.", strlenType.ToString()));
@@ -427,6 +428,11 @@ namespace NorneLor.Common
 
                 Encoding enc = new UTF8Encoding();
                 byte[] bts = enc.GetBytes(aString);
+                while (bts.Length > strlen)
+                {
+                    aString = aString.Remove(aString.Length - (char.IsLowSurrogate(aString[aString.Length - 1]) ? 2 : 1));
+                    bts = enc.GetBytes(aString.PadRight(aString.Length + Math.Max(0, strlen - enc.GetByteCount(aString))));
+                }
 
                 if (writeStrlen)
                 {
@@ -443,8 +449,8 @@ namespace NorneLor.Common
                         string.Format("strlenType {0} is not processed.", strlenType.ToString()));
                 }
 
-                // When multi-byte characters make bts longer than strlen, the trailing bytes are
-                // silently dropped, possibly in the middle of a character.
+                // When multi-byte characters made the encoding longer than strlen, whole characters
+                // were dropped from the end above and spaces pad it to exactly strlen bytes.
                 this.Write(bts, 0, strlen);
             }
             catch (Exception e)
@@ -477,9 +483,8 @@ namespace NorneLor.Common
         /// <param name="fileName"></param>
         public void WriteToFile(string fileName)
         {
-            // OpenWrite does not truncate, so when the file is longer than the stream, old bytes
-            // remain after the new data.
-            FileStream fs = File.OpenWrite(fileName);
+            // Create truncates an existing file, so only the stream's bytes remain.
+            FileStream fs = File.Create(fileName);
 
             // ToArray copies the whole stream regardless of Position.
             fs.Write(this.ToArray(), 0, Convert.ToInt32(this.Length));
