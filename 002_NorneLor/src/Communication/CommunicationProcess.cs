@@ -455,17 +455,24 @@ namespace NorneLor.Communication
 
 							// Handshake answers are consumed here and never reach OnTlgRcvEvent
 							// listeners.
-							if (aTlg.IsHskAnswer)
+							try
 							{
-								this.ProcessHskAnswer(aTlg);
-							}
-							else
-							{
-								if (tlgRecieveEventHandler != null)
+								if (aTlg.IsHskAnswer)
 								{
-									TlgEventArgs te = new TlgEventArgs(aTlg, null);
-									tlgRecieveEventHandler(this, te);
+									this.ProcessHskAnswer(aTlg);
 								}
+								else
+								{
+									if (tlgRecieveEventHandler != null)
+									{
+										TlgEventArgs te = new TlgEventArgs(aTlg, null);
+										tlgRecieveEventHandler(this, te);
+									}
+								}
+							}
+							catch (Exception rcvEx)
+							{
+								FileDiagnose.Instance.ReportError("CommunicationProcess.ProcessReceiveQueue : " + rcvEx.Message);
 							}
 						}
 					}
@@ -554,12 +561,19 @@ namespace NorneLor.Communication
 										}
 										else
 										{
-											aTlg.SendCount += 1;
-											aTlg.PrepareToSend();
-											udpSocket.Send(aTlg.AsTypeMemoryStream(), aTlg.Receiver);
-                                            TelegramToFile(aTlg);
-                                            WriteTrafficInfo("Repeated Sent", aTlg);
-											aTlg.DoRepeatEvent(te);
+											try
+											{
+												aTlg.SendCount += 1;
+												aTlg.PrepareToSend();
+												udpSocket.Send(aTlg.AsTypeMemoryStream(), aTlg.Receiver);
+												TelegramToFile(aTlg);
+												WriteTrafficInfo("Repeated Sent", aTlg);
+												aTlg.DoRepeatEvent(te);
+											}
+											catch (Exception rptEx)
+											{
+												FileDiagnose.Instance.ReportError("CommunicationProcess.ProcessRepeatQueue : " + rptEx.Message);
+											}
 										}
 									}
 									++i;
@@ -671,15 +685,22 @@ namespace NorneLor.Communication
 									FileDiagnose.Instance.ReportError("CommunicationProcess_{0}.ProcessSendQueue 2: MonitorTryEnter failed");
 								}
 							}
-							udpSocket.Send(aTlg.AsTypeMemoryStream(), aTlg.Receiver);
-                            TelegramToFile(aTlg);
-                            WriteTrafficInfo("Sent", aTlg);
-							// Without a handshake the sent event fires as soon as the datagram has
-							// been passed to the socket; no delivery is confirmed.
-							if (aTlg.HskReq == 0)
+							try
 							{
-								TlgEventArgs te = new TlgEventArgs(aTlg, null);
-								aTlg.DoSentEvent(te);
+								udpSocket.Send(aTlg.AsTypeMemoryStream(), aTlg.Receiver);
+								TelegramToFile(aTlg);
+								WriteTrafficInfo("Sent", aTlg);
+								// Without a handshake the sent event fires as soon as the datagram has
+								// been passed to the socket; no delivery is confirmed.
+								if (aTlg.HskReq == 0)
+								{
+									TlgEventArgs te = new TlgEventArgs(aTlg, null);
+									aTlg.DoSentEvent(te);
+								}
+							}
+							catch (Exception sndEx)
+							{
+								FileDiagnose.Instance.ReportError("CommunicationProcess.ProcessSendQueue() : " + sndEx.Message);
 							}
 						}
 					}
