@@ -429,11 +429,12 @@ namespace NorneLor.Diagnose
                     {
                         rtbDiag.SelectionColor = Color.Black;
                     }
+                    int insertPos = rtbDiag.SelectionStart;
                     rtbDiag.SelectedText = message;
                     // Colour rules are applied to the new message only, not to the whole text.
-                    // Their matches are searched in the message string and stay selected only
-                    // while they fall inside 0 to message.Length.
-                    VerifyColering(message, 0);
+                    // Their matches are searched in the message string and selected at their
+                    // offset from the position where the message was inserted.
+                    VerifyColering(message, insertPos);
                 }
             }
             catch (Exception ex)
@@ -526,6 +527,8 @@ namespace NorneLor.Diagnose
             catch (Exception ex)
             {
                 FileDiagnose.Instance.ReportError("FormDiag.ReloadDiag : " + ex.Message);
+                this.Cursor = Cursors.Default;
+                rtbDiag.Visible = true;
             }
         }
 
@@ -638,11 +641,11 @@ namespace NorneLor.Diagnose
                         // 0 and 5; the next search from 7 returns -1 and ends the loop.
                         do
                         {
-                            rtbDiag.SelectionStart = i;
+                            rtbDiag.SelectionStart = pos + i;
                             rtbDiag.SelectionLength = txt.Length;
-                            // The shared useBackColor field decides whether the background or the
-                            // foreground colour of each rule is used.
-                            if (useBackColor)
+                            // The useBackGround flag of each rule decides whether its background
+                            // or foreground colour is used.
+                            if (selections[txt].useBackGround)
                                 rtbDiag.SelectionBackColor = selections[txt].backGround;
                             else
                                 rtbDiag.SelectionColor = selections[txt].foreGround;
@@ -651,7 +654,7 @@ namespace NorneLor.Diagnose
                                new Font(rtbDiag.SelectionFont, FontStyle.Bold);
                             int offset = i + txt.Length;
                             i = message.IndexOf(txt, offset);
-                        } while (i >= pos && i < pos + message.Length);
+                        } while (i >= 0);
                         // The selection is collapsed to position 0 after each rule that matched.
                         rtbDiag.SelectionStart = 0;
                         rtbDiag.SelectionLength = 0;
@@ -675,6 +678,7 @@ namespace NorneLor.Diagnose
                 // The selected text is the rule key, so colouring the same text again replaces its
                 // earlier rule.
                 string txt = rtbDiag.SelectedText;
+                if (txt.Length == 0) return;
                 selections[txt] = new Einstellungen();
                 // Only the colour chosen by useBackColor is taken from auswahlFarbe; the other one
                 // is filled with the box's ForeColor so that every rule has both colours set for
@@ -798,19 +802,18 @@ namespace NorneLor.Diagnose
                 {
                     if (e.Shift)
                     {
-                        int pos = 0;
-                        int oldpos = 0;
+                        int pos = rtbDiag.Text.IndexOf(currenSelection);
+                        int oldpos = -1;
                         // A backward search walks forward from the start and keeps in oldpos the
                         // last match before the caret. Example: matches at 5 and 20 with the caret
-                        // at 20 give pos 0, then 5, then 20, and the loop stops with oldpos 5.
+                        // at 20 give pos 5, then 20, and the loop stops with oldpos 5.
                         while ((pos < currentPosition) && (pos >= 0))
                         {
                             oldpos = pos;
                             pos = rtbDiag.Text.IndexOf(currenSelection, oldpos + 1);
                         }
-                        // A backward search only selects when a match was found at a position
-                        // above 0 and the walk did not run off the end of the text.
-                        if ((pos >= 0) && (oldpos > 0))
+                        // A backward search selects whenever a match was found before the caret.
+                        if (oldpos >= 0)
                         {
                             rtbDiag.SelectionStart = oldpos;
                             rtbDiag.SelectionLength = currenSelection.Length;
