@@ -51,8 +51,19 @@ namespace NorneLor.Diagnose
                     {
                         if (currentArchive.IsUpdating)
                         {
-                            currentArchive.CommitUpdate();
+                            try
+                            {
+                                currentArchive.CommitUpdate();
+                            }
+                            catch
+                            {
+                                // Logs queued for an archive that was not written must be kept.
+                                deleteList.Clear();
+                                throw;
+                            }
                         }
+                        ProcessDeleteList();
+                        deleteList.Clear();
                         currentArchive.Close();
                         currentArchive = null;
                     }
