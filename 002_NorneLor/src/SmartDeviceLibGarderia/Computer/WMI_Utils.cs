@@ -59,7 +59,7 @@ namespace SmartDeviceLibGarderia.Computer
                     winProc.MaxClockSpeed = Convert.ToUInt32(mo["MaxClockSpeed"]);
                     winProc.Name = mo["Name"].ToString();
                     winProc.PowerManagementSupported = Convert.ToBoolean(mo["PowerManagementSupported"]);
-                    winProc.ProcessorId = mo["ProcessorId"].ToString();
+                    winProc.ProcessorId = Convert.ToString(mo["ProcessorId"]);
                     winProc.ProcessorType = Convert.ToUInt16(mo["ProcessorType"]);
                     winProc.Revision = Convert.ToUInt16(mo["Revision"]);
                     winProc.Role = mo["Role"].ToString();
