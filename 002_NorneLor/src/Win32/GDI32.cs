@@ -14,6 +14,8 @@ namespace NorneLor.Win32
         [DllImport("gdi32.dll")]
         internal static extern IntPtr CreateCompatibleDC(IntPtr hdc);
         [DllImport("gdi32.dll")]
+        internal static extern bool DeleteDC(IntPtr hdc);
+        [DllImport("gdi32.dll")]
         internal static extern IntPtr CreateFont(
                int nHeight,                    // height of font
                int nWidth,                     // average character width
@@ -86,14 +88,15 @@ namespace NorneLor.Win32
             int selColor = ColorTranslator.ToWin32(System.Drawing.Color.Black);
 
             IntPtr brush = CreateSolidBrush(aColor);
-            // The brush goes into hdc, while the fill below runs on aDC; the previous brush of hdc
+            // The brush goes into hdc, where the fill below runs; the previous brush of hdc
             // is deleted after being replaced.
             IntPtr brushOld = SelectObject(hdc, brush);
             DeleteObject(brushOld);
 
             // Fill type 1 fills outward from the point while the pixel matches selColor, which is
             // always black here, not until a border color is met.
-            bool b = ExtFloodFill(aDC, x, y, selColor, 1);
+            bool b = ExtFloodFill(hdc, x, y, selColor, 1);
+            DeleteDC(aDC);
 
             if (!b)
             {
