@@ -31,7 +31,7 @@ namespace NorneLor.Win32
         [DllImport("user32.dll", SetLastError = true)]
         public static extern uint GetWindowThreadProcessId(System.IntPtr hwnd, System.IntPtr lpdwProcessId);
 
-        [DllImport("user32.dll", SetLastError = true)]
+        [DllImport("kernel32.dll", SetLastError = true)]
         public static extern uint GetCurrentThreadId();
 
         [DllImport("user32.dll", SetLastError = true)]
@@ -64,9 +64,8 @@ namespace NorneLor.Win32
             // Already in front, so nothing is attached or detached.
             if (hWnd == ptr) return true;
 
-            // This is the managed thread id, not the Win32 id that GetCurrentThreadId returns, yet
-            // it is passed to AttachThreadInput as a thread id.
-            uint id2 = (uint)Thread.CurrentThread.ManagedThreadId;
+            // The Win32 thread id of the calling thread, as AttachThreadInput expects.
+            uint id2 = GetCurrentThreadId();
 
             uint id1 = GetWindowThreadProcessId(ptr, IntPtr.Zero);
 
