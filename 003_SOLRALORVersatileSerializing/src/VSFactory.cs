@@ -2943,7 +2943,11 @@ namespace SOLRALOR.VersatileSerializing
                     return dsr;
                 }
                 string s = (string)oj;
-                if (!bool.TryParse(s, out b))
+                if (fdi.AttrFieldText.FormatMask == "0" && (s == "1" || s == "0"))
+                {
+                    b = s == "1";
+                }
+                else if (!bool.TryParse(s, out b))
                 {
                     return DeserialResult.ParseProblem;
                 }
@@ -4491,6 +4495,7 @@ namespace SOLRALOR.VersatileSerializing
         private byte[] serializeFormatBinary(byte[] ba, VSSerializableBinaryAttribute attrib)
         {
             int cbOrg = ba.Length;
+            ba = (byte[])ba.Clone();
             if (attrib.BigEndian)
             {
                 Array.Reverse(ba);
@@ -4686,12 +4691,13 @@ namespace SOLRALOR.VersatileSerializing
         /// <returns>The List of T objects</returns>
         public IList<T> Deserialize<T>(Stream strm, ushort analyzeChunkLen, bool exactLength, bool useCandidates)
         {
-            // Only the candidate list is used from this call. The explicit analyzeChunkLen stays
-            // the chunk size.
+            // The candidate list is used from this call. An explicit analyzeChunkLen stays the
+            // chunk size; 0 takes the maximal candidate length.
             ushort analyzeChunkLenAdj;
             IList<Type> lt
-                = this.buildCandidateList<T>(analyzeChunkLen, exactLength, useCandidates, out analyzeChunkLenAdj);
-            return deserialize<T>(strm, lt, analyzeChunkLen, exactLength);
+                = this.buildCandidateList<T>(analyzeChunkLen == 0 ? (ushort?)null : analyzeChunkLen,
+                    exactLength && analyzeChunkLen != 0, useCandidates, out analyzeChunkLenAdj);
+            return deserialize<T>(strm, lt, analyzeChunkLen == 0 ? analyzeChunkLenAdj : analyzeChunkLen, exactLength);
         }
 
         /// <summary>
@@ -4775,8 +4781,10 @@ namespace SOLRALOR.VersatileSerializing
         {
             ushort analyzeChunkLenAdj;
             IList<Type> lt
-                = this.buildCandidateList<T>(analyzeChunkLen, exactLength, useCandidates, out analyzeChunkLenAdj);
-            return deserializeOne<T>(strm, lt, analyzeChunkLen, exactLength, out haveResult);
+                = this.buildCandidateList<T>(analyzeChunkLen == 0 ? (ushort?)null : analyzeChunkLen,
+                    exactLength && analyzeChunkLen != 0, useCandidates, out analyzeChunkLenAdj);
+            return deserializeOne<T>(strm, lt, analyzeChunkLen == 0 ? analyzeChunkLenAdj : analyzeChunkLen,
+                exactLength, out haveResult);
         }
 
         /// <summary>
