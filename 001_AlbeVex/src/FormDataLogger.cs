@@ -687,6 +687,7 @@ namespace AlbeVex
             {
                 string aString = string.Format(@"Exception in FormDataLogger.LoadXml :{0}", aException.Message);
                 FileDiagnose.Instance.ReportError(aString);
+                BeginInvoke(new MethodInvoker(delegate { loadThreadNotDone = false; }));
             }
         }
 
