@@ -131,6 +131,7 @@ namespace AlbeVex
 		{
 			try
 			{
+				cymeRoCtrl.OnCymeRoEvent -= OnCymeRoEvent;
 				if (schemaDsFileName != null) {
 					// The form size is kept in the SchemaSize row so the next load reopens the
 					// window at this size.
