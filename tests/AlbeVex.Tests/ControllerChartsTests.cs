@@ -62,7 +62,10 @@ namespace AlbeVex.Tests
 			return timer;
 		}
 
-		/// <summary>Checks the saved file is there, clears the form's data through its menu and loads the file back.</summary>
+		/// <summary>
+		/// Checks the saved file is there, clears the form's data through its menu and loads the file back;
+		/// a file that is no XML ends the load too, before Answer would end it.
+		/// </summary>
 		static void ClearAndLoadBack(Form f, System.Data.DataTable t, string file, ToolStripMenuItem clear, ToolStripMenuItem load)
 		{
 			Assert.True(File.Exists(file));
@@ -74,6 +77,13 @@ namespace AlbeVex.Tests
 				load.PerformClick();
 			Assert.Equal(rows, t.Rows.Count);
 			Assert.NotEmpty(points);
+			string broken = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			File.WriteAllText(broken, "kein XML");
+			var watch = System.Diagnostics.Stopwatch.StartNew();
+			using (Answer(f, broken))
+				load.PerformClick();
+			Assert.InRange(watch.Elapsed.TotalSeconds, 0, 15);
+			File.Delete(broken);
 		}
 
 		// 24h: "Aktualisieren" fetches the stand-in's records, stamped back from now by Parameter[478]; the fetch is

@@ -200,6 +200,26 @@ namespace AlbeVex.Tests
             }
         }
 
+        // A length field past the maximum, as line noise gives, is dropped; the frame after it arrives.
+        [Fact]
+        public void FrameAfterAnOversizedLengthArrives()
+        {
+            Settings["testVersatileSerialisation"] = false;
+            using (var manager = new CymeRoCmdManager())
+            {
+                CymeRoCmd offer = new CymeRoCmd { Destination = 5, Source = 1, Indicator = CmdIndicator.Offer, Cmd = CmdNo.Token };
+                offer.DoComplete();
+                CymeRoCmd got = null;
+                manager.OnCmdRcvEvent += (s, e) => got = e.Cmd;
+                foreach (byte[] chunk in new[] { new byte[] { 0xFF, 0xFF, 0xC3, 0x50 }, offer.ToArray() })
+                {
+                    manager.OnSerialReceive(null, new SerialRcvEventArgs { RcvDataType = RcvDataType.rcvDataStream, RcvStreamData = new NorneLor.Common.TypeMemoryStream(chunk) });
+                    StandInLine.WaitFor(() => got != null, 2);
+                }
+                Assert.Equal(CmdIndicator.Offer, got?.Indicator);
+            }
+        }
+
         [Fact]
         public void SimulationHandsTheControllerTokenLiveDataAndParameters()
         {

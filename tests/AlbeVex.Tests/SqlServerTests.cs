@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -224,7 +225,7 @@ namespace AlbeVex.Tests
 			}
 		}
 
-		// Backup to a file; Reset deletes the 24h and log data and creates the database again; Restore brings them back.
+		// Backup to a file (one the server cannot write shows red); Reset deletes the 24h and log data and creates the database again; Restore brings them back.
 		[Fact]
 		public void BackupResetRestore()
 		{
@@ -234,6 +235,9 @@ namespace AlbeVex.Tests
 			((TextBox)Field(settings, "txtBackupFileName")).Text = file;
 			Call(settings, "btnDbBackup_Click", null, EventArgs.Empty);
 			Assert.True(File.Exists(file));
+			((TextBox)Field(settings, "txtBackupFileName")).Text = Path.Combine(file + ".missing", "CymeRo.bak");
+			Call(settings, "btnDbBackup_Click", null, EventArgs.Empty);
+			Assert.Equal(Color.Red, ((Button)Field(settings, "btnDbBackup")).BackColor);
 			Call(settings, "btnDbReset_Click", null, EventArgs.Empty);
 			Assert.Equal(0, Count("tblData24h"));
 			Assert.Equal(0, Count("tblDataLog"));
