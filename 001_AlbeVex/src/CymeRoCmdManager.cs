@@ -342,7 +342,7 @@ namespace AlbeVex
           // Alternative path: the serializer parses frames directly in this callback and the
           // receive thread gets no signal.
           rcvStream.Seek(0, System.IO.SeekOrigin.End);
-          ((System.IO.MemoryStream)(e.RcvStreamData)).WriteTo(rcvStream);
+          e.RcvStreamData.WriteTo(rcvStream);
           rcvStream.Position = 0;
           this.factory.CreateOrClearDiagSink();
           // Only DatagramValid results reach subscribers; DatagramTrash results are dropped.
@@ -392,7 +392,7 @@ namespace AlbeVex
             long position = rcvStream.Position;
 
             rcvStream.Seek(0, System.IO.SeekOrigin.End);
-            ((System.IO.MemoryStream)(e.RcvStreamData)).WriteTo(rcvStream);
+            e.RcvStreamData.WriteTo(rcvStream);
 
             rcvStream.Seek(position, System.IO.SeekOrigin.Begin);
 
@@ -420,7 +420,7 @@ namespace AlbeVex
         {
           rcvStream.Position = 0;
           System.IO.FileStream fileStream = new System.IO.FileStream(@"D:\temp\badStream.bin", System.IO.FileMode.Create);
-          ((System.IO.MemoryStream)(rcvStream)).WriteTo(fileStream);
+          rcvStream.WriteTo(fileStream);
           fileStream.Close();
           FileDiagnose.Instance.ReportError("Stream Written...");
         }
