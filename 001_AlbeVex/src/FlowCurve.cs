@@ -37,7 +37,9 @@ namespace AlbeVex
                 // Kept hidden until the user checks the box. This matches Checked being set to
                 // false below, and OnCheckChanged keeps the two in step.
                 LineItem.IsVisible = false;
-                // Plotted against the secondary axis, whose font colours are set to black next.
+                // YAxisIndex 1 is past the pane's only Y axis, so ZedGraph plots the curve against
+                // the primary axis, titled for temperature and flow. The hidden secondary axis gets
+                // black fonts next.
                 LineItem.YAxisIndex = 1;
 
                 chart.AnalogPane.Y2Axis.Scale.FontSpec.FontColor = Color.Black;
