@@ -38,34 +38,29 @@ namespace AlbeVex
         /// </summary>
         public bool CommitData24h(CymeRoDataSet.tblData24hDataTable t)
         {
-            bool flag = false;
-            try
+            if (this.updateData24h(t))
             {
-                tblData24hTableAdapter adapter = new tblData24hTableAdapter();
-                adapter.Connection.ConnectionString = Settings.Default.CymeRoConnectionStr;
-                adapter.Update(t);
-                flag = true;
-                return flag;
+                return true;
             }
-            catch
+            // The update is retried only when the duplicate cleanup succeeded; if cleanup fails,
+            // false is returned without a second attempt.
+            if (this.clearTbl24hFromDuplicates(t))
             {
-                // The retry recurses only when the duplicate cleanup succeeded; if cleanup fails,
-                // false is returned without a second attempt.
-                if (this.clearTbl24hFromDuplicates(t))
+                // After cleanup the retry can only fail again for a reason other than a
+                // duplicate timestamp, so at most one more update is run per failure.
+                if (!this.updateData24h(t))
                 {
-                    // After cleanup the retry can only fail again for a reason other than a
-                    // duplicate timestamp, so at most one more update is run per failure.
-                    if (!this.updateData24h(t))
-                    {
-                        FileDiagnose.Instance.ReportError("CymeRoSqlSrv.CommitData24h wiederholt fehlgeschlagen!");
-                        return flag;
-                    }
-                    flag = true;
+                    FileDiagnose.Instance.ReportError("CymeRoSqlSrv.CommitData24h wiederholt fehlgeschlagen!");
+                    return false;
                 }
+                return true;
             }
-            return flag;
+            return false;
         }
 
+        /// <summary>
+        /// One update of tblData24h; false when it throws.
+        /// </summary>
         private bool updateData24h(CymeRoDataSet.tblData24hDataTable t)
         {
             try
@@ -87,32 +82,27 @@ namespace AlbeVex
         /// </summary>
         public bool CommitLogData(CymeRoDataSet.tblDataLogDataTable t)
         {
-            bool flag = false;
-            try
+            if (this.updateDataLog(t))
             {
-                tblDataLogTableAdapter adapter = new tblDataLogTableAdapter();
-                adapter.Connection.ConnectionString = Settings.Default.CymeRoConnectionStr;
-                adapter.Update(t);
-                flag = true;
-                return flag;
+                return true;
             }
-            catch
+            if (this.clearTblLogFromDuplicates(t))
             {
-                if (this.clearTblLogFromDuplicates(t))
+                if (!this.updateDataLog(t))
                 {
-                    if (!this.updateDataLog(t))
-                    {
-                        // This message names CommitData24h even though it is reported from the
-                        // log-table path.
-                        FileDiagnose.Instance.ReportError("CymeRoSqlSrv.CommitData24h wiederholt fehlgeschlagen!");
-                        return flag;
-                    }
-                    flag = true;
+                    // This message names CommitData24h even though it is reported from the
+                    // log-table path.
+                    FileDiagnose.Instance.ReportError("CymeRoSqlSrv.CommitData24h wiederholt fehlgeschlagen!");
+                    return false;
                 }
+                return true;
             }
-            return flag;
+            return false;
         }
 
+        /// <summary>
+        /// One update of tblDataLog; false when it throws.
+        /// </summary>
         private bool updateDataLog(CymeRoDataSet.tblDataLogDataTable t)
         {
             try
