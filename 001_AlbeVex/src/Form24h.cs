@@ -120,7 +120,6 @@ namespace AlbeVex {
         private CheckBox cbSqlSrvBlocked;
         private Label lblRecordCnt;
         private bool loadThreadNotDone = true;
-        private bool sqlCommitFailed = false;
         private string wndTitle = string.Empty;
 
         /// <summary>
@@ -1050,14 +1049,15 @@ namespace AlbeVex {
                 // Without accumulation the current data is stored first, in the database or as a
                 // file, and then cleared, so each fetch starts a new set. A failed database commit
                 // keeps the data.
+                bool stored = true;
                 if (!this.cbAccumulate.Checked) {
                     if (AlbeVex.Properties.Settings.Default.UseSqlServer) {
-                        this.Update24hDataInSqlSrv();
+                        stored = this.Update24hDataInSqlSrv();
                     } else {
                         this.Data24hSaveToFile(this, null);
                     }
                 }
-                if (!this.cbAccumulate.Checked && !this.sqlCommitFailed) {
+                if (!this.cbAccumulate.Checked && stored) {
                     // MaxTime is reset so Update24hGraphs plots every newly fetched row.
                     this.cymeRoCtrl.CymeRoDataSet.tblData24h.Clear();
                     this.chart.Clear();
@@ -1257,17 +1257,17 @@ namespace AlbeVex {
         /// <summary>
         /// Schreibe Log-Daten in den DB-Server
         /// </summary>
-        private void Update24hDataInSqlSrv() {
-            this.sqlCommitFailed = false;
+        /// <returns>false when the commit failed</returns>
+        private bool Update24hDataInSqlSrv() {
             try {
                 // Nothing is written while the blocked box is checked or SQL Server is off.
-                if (this.cbSqlSrvBlocked.Checked)return;
-                if (!AlbeVex.Properties.Settings.Default.UseSqlServer)return;
+                if (this.cbSqlSrvBlocked.Checked)return true;
+                if (!AlbeVex.Properties.Settings.Default.UseSqlServer)return true;
                 CymeRoSqlSrv oskSql = new CymeRoSqlSrv();
-                this.sqlCommitFailed = !oskSql.CommitData24h(this.cymeRoCtrl.CymeRoDataSet.tblData24h);
+                return oskSql.CommitData24h(this.cymeRoCtrl.CymeRoDataSet.tblData24h);
             } catch (Exception ex) {
                 FileDiagnose.Instance.ReportError("Form24h.Update24hDataInSqlSrv : " + ex.Message);
-                this.sqlCommitFailed = true;
+                return false;
             }
         }
 
