@@ -171,16 +171,16 @@ namespace AlbeVex
 		public short DT;
 
 		[VSSerializableBinary(800, BigEndian=true)]
-		public short DFL;
+		public ushort DFL;
 
 		[VSSerializableBinary(900, BigEndian=true)]
-		public short P;
+		public ushort P;
 
 		[VSSerializableBinary(1000, BigEndian=true)]
-		public short Tag;
+		public ushort Tag;
 
 		[VSSerializableBinary(1100, BigEndian=true)]
-		public short Ges;
+		public ushort Ges;
 
 		[VSSerializableBinary(1200, BigEndian=true)]
 		public ushort[] Status = new ushort[20];

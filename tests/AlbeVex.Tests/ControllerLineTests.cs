@@ -200,6 +200,37 @@ namespace AlbeVex.Tests
             }
         }
 
+        // Power, energy of the day and in all above 32767 read unsigned through both decoders.
+        [Fact]
+        public void BothDecodersReadCountersAbove32767Unsigned()
+        {
+            byte[] payload = new byte[97];
+            payload[50] = payload[52] = payload[54] = 0x90;       // P, Tag, Ges: 36864
+            CymeRoCmd answer = new CymeRoCmd { Destination = 5, Source = 1, Indicator = CmdIndicator.Answer, Cmd = CmdNo.DataCymeRo };
+            answer.Write(payload, 0, payload.Length);
+            answer.DoComplete();
+            Settings["testVersatileSerialisation"] = true;
+            try
+            {
+                using (var manager = new CymeRoCmdManager())
+                {
+                    DatagramValid got = null;
+                    manager.OnCmdRcvEvent += (s, e) => got = e.Datagram;
+                    manager.OnSerialReceive(null, new SerialRcvEventArgs { RcvDataType = RcvDataType.rcvDataStream, RcvStreamData = new NorneLor.Common.TypeMemoryStream(answer.ToArray()) });
+                    ActualData viaDatagram = new ActualData(), viaCmd = new ActualData();
+                    viaDatagram.Update(ref got);
+                    CymeRoCmd cmd = new CymeRoCmd(answer.ToArray());
+                    viaCmd.Update(ref cmd);
+                    foreach (ActualData d in new[] { viaDatagram, viaCmd })
+                        Assert.Equal(new[] { 368.64, 3686.4, 368.64 }, new[] { d.Leistung, d.LeistungTag, d.LeistungGesamt });
+                }
+            }
+            finally
+            {
+                Settings["testVersatileSerialisation"] = false;
+            }
+        }
+
         // A length field past the maximum, as line noise gives, is dropped; the frame after it arrives.
         [Fact]
         public void FrameAfterAnOversizedLengthArrives()
