@@ -116,7 +116,7 @@ namespace AlbeVex
         /// <summary>
         /// Builds all paths and creates missing folders. It then starts file diagnostics, copies
         /// the schema files on first run, and loads the dataset. The receive thread is only created
-        /// here; Start runs it. An exception is logged and leaves the object only partly set up.
+        /// here; Start runs it. An exception is logged and passed on to the caller.
         /// </summary>
         public CymeRoControl()
         {
@@ -265,6 +265,7 @@ namespace AlbeVex
             catch (System.Exception ex)
             {
                 FileDiagnose.Instance.ReportError("Exception in CymeRoControl.CymeRoControl :" + ex.Message);
+                throw;
             }
         }
 
@@ -284,7 +285,7 @@ namespace AlbeVex
             {
                 // -> create a read data request
                 Task t = new Task(TaskType.ReadData);
-                taskQueue.Add(t);
+                AddTask(t);
                 LastIntervalTime = DateTime.Now;
             }
             #endregion
@@ -674,8 +675,11 @@ namespace AlbeVex
                     // Any received item counts as a sign that the line is alive; CheckForTimeout
                     // clears it again.
                     this.IsOnline = true;
-                    this.currentCommand = this.CmdList[0];
-                    this.CmdList.RemoveAt(0);
+                    lock (CmdList)
+                    {
+                        this.currentCommand = this.CmdList[0];
+                        this.CmdList.RemoveAt(0);
+                    }
 
                     #region process command
                     if ((this.currentCommand.Indicator == CmdIndicator.Offer) &&
@@ -737,8 +741,8 @@ namespace AlbeVex
                 if (this.DgList.Count > 0)
                 {
                     this.IsOnline = true;
-                    // DgList is filled from CmdReceived, so removal is done under the same lock.
-                    // CmdList above is removed from without a lock.
+                    // DgList is filled from CmdReceived, so removal is done under the same lock,
+                    // as for CmdList above.
                     lock (DgList)
                     {
                         this.currentDg = this.DgList[0];
@@ -949,11 +953,15 @@ namespace AlbeVex
             { 
             if (this.taskQueue.Count > 0)
             {
-                this.currentTask = this.taskQueue[0];
-                // The task gets the current UI control so its completion event can be raised on
-                // the UI thread.
-                this.currentTask.SyncControl = this.syncControl;
-                this.taskQueue.RemoveAt(0);
+                // AddTask adds from other threads, so the task is taken under the same lock.
+                lock (taskQueue)
+                {
+                    this.currentTask = this.taskQueue[0];
+                    // The task gets the current UI control so its completion event can be raised
+                    // on the UI thread.
+                    this.currentTask.SyncControl = this.syncControl;
+                    this.taskQueue.RemoveAt(0);
+                }
 
                 switch (this.currentTask.Type)
                 {
@@ -1083,7 +1091,10 @@ namespace AlbeVex
         {
             try
             {
-                this.taskQueue.Add(aTask);
+                lock (taskQueue)
+                {
+                    this.taskQueue.Add(aTask);
+                }
             }
             catch (System.Exception ex)
             {
@@ -1326,9 +1337,6 @@ namespace AlbeVex
                             {
                                 this.cymeRoDataSet.ReadXml(this.cymeRoDataSetBackupFileName);
                                 loaded = true;
-                                // This throw means the catch below always runs: the backup is
-                                // deleted and an empty set is used, even when it was read.
-                                throw new ArgumentException("ToDo : alt/neu verifizieren");
                             }
                             catch
                             {
@@ -1425,7 +1433,7 @@ namespace AlbeVex
             try
             {
             Task t = new Task(TaskType.ReadParameter);
-            this.taskQueue.Add(t); ;
+            this.AddTask(t); ;
             return t;
             }
             catch (System.Exception ex)
@@ -1515,7 +1523,7 @@ namespace AlbeVex
             {
             WriteSignedParamByte(cHKOffsetDayIdx + hk, value);
             Task t = new Task(TaskType.WriteParameter);
-            this.taskQueue.Add(t);
+            this.AddTask(t);
             return t;
             }
             catch (System.Exception ex)
@@ -1547,7 +1555,7 @@ namespace AlbeVex
             {
             WriteSignedParamByte(cHKOffsetNightIdx + hk, value);
             Task t = new Task(TaskType.WriteParameter);
-            this.taskQueue.Add(t);
+            this.AddTask(t);
             return t;
             }
             catch (System.Exception ex)
@@ -1578,7 +1586,7 @@ namespace AlbeVex
             {
             Parameter[cOnOffIdx + hk] = value;
             Task t = new Task(TaskType.WriteParameter);
-            this.taskQueue.Add(t);
+            this.AddTask(t);
             return t;
             }
             catch (System.Exception ex)
@@ -1608,7 +1616,7 @@ namespace AlbeVex
             {
             Parameter[cPartyIdx + hk] = value;
             Task t = new Task(TaskType.WriteParameter);
-            this.taskQueue.Add(t);
+            this.AddTask(t);
             return t;
             }
             catch (System.Exception ex)
@@ -1647,7 +1655,7 @@ namespace AlbeVex
                 Parameter[cVacationIdx + hk] = 0;
             }
             Task t = new Task(TaskType.WriteParameter);
-            this.taskQueue.Add(t);
+            this.AddTask(t);
             return t;
             }
             catch (System.Exception ex)
@@ -1713,7 +1721,7 @@ namespace AlbeVex
                         Convert.ToInt32(this.CymeRoDataSet.Tables["tblParameter"].Rows[i]["paramValue"]);
                 }
                 Task t = new Task(TaskType.WriteParameter);
-                this.taskQueue.Add(t);
+                this.AddTask(t);
                 return t;
             }
             catch (System.Exception ex)

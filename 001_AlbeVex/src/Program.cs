@@ -60,13 +60,15 @@ namespace AlbeVex
 				StartupFrm.Text = "ÖkotempStudio 2008 wird gestartet...";
 				StartupFrm.pbMain.Visible = false;
 
-				// Init catches its own exceptions, so a failure there leaves frmMain possibly null
-				// and Application.Run then throws into the catch below.
+				// Init catches its own exceptions, so a failure there leaves frmMain possibly null,
+				// and the start then ends here without a window.
 				Init();
 				//für Test: Massenserialisierung schon mal beim Start unterlassen
 				// (after Init: on a new version FrmAlbeVex upgrades the settings, which reloads them)
 				Properties.Settings.Default.testVersatileSerialisation = false;
                 Application.DoEvents();
+				if (frmMain == null)
+					return;
 				Application.Run(frmMain);
 				// Runs only after the main window has closed; an exception earlier skips it, so
 				// settings are then not saved.

@@ -69,6 +69,12 @@ namespace AlbeVex.Tests
                 CymeRoDataSet.tblDataLogRow back = (CymeRoDataSet.tblDataLogRow)ds.tblDataLog.Rows[0];
                 Assert.Equal(t, back.logTimeStamp);
                 Assert.Equal(55.5, back.TVL);
+
+                // a main file that no longer reads: the backup the second start made is taken
+                File.WriteAllText(DataFile, "kein XML");
+                CymeRoControl third = new CymeRoControl();
+                third.Dispose();
+                Assert.Equal(42.0, ((CymeRoDataSet.tblParameterRow)third.CymeRoDataSet.tblParameter.Rows[5]).paramValue);
             });
         }
 

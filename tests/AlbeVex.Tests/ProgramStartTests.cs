@@ -130,6 +130,43 @@ namespace AlbeVex.Tests
             return seen.Select(f => f.GetType().Name).ToList();
         }
 
+        // A data folder that cannot be made (here a file stands where Diagnose goes): the controller is not made,
+        // and the start ends without a main window instead of running on it or waiting with no window.
+        [Fact]
+        public void StartWhoseControllerFailsEndsWithoutAWindow()
+        {
+            string diagnose = Path.Combine(Dir, "Diagnose"), aside = diagnose + ".aside";
+            if (Directory.Exists(diagnose))
+                Directory.Move(diagnose, aside);
+            Directory.CreateDirectory(Dir);
+            File.WriteAllText(diagnose, "");
+            SetPrg("frmMain", null);
+            // a start that comes up, or waits with no window, is ended after 20 s
+            Timer watchdog = new Timer { Interval = 20000 };
+            watchdog.Tick += (s, e) =>
+            {
+                watchdog.Interval = 500;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    f.Close();
+                Application.ExitThread();
+            };
+            watchdog.Start();
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            try
+            {
+                Prg.GetMethod("MyMain", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                watchdog.Dispose();
+                File.Delete(diagnose);
+                if (Directory.Exists(aside))
+                    Directory.Move(aside, diagnose);
+            }
+            Assert.InRange(watch.Elapsed.TotalSeconds, 0, 15);
+            Assert.Null(Field(Prg, "frmMain"));
+        }
+
         [Fact]
         public void StartsProfessionalAndSavesOnExit()
         {
