@@ -971,9 +971,10 @@ namespace AlbeVex {
         /// <param name="withRefresh">Flag, soll Graph refresh kallen?</param>
         private void Update24hGraphs(bool withRefresh) {
             try {
-                string s = this.chart.MaxTime.ToString();
+                string s = this.chart.MaxTime.ToString("o");
 		        // Only rows newer than the last plotted time are added, which makes repeated calls
-		        // incremental. MaxTime advances per row below.
+		        // incremental. MaxTime advances per row below; its round-trip text keeps the
+		        // fractions of a second.
 		        string q = string.Format("logTimeStamp > '{0}'", s);
                 DataRow[] drr = this.cymeRoCtrl.CymeRoDataSet.tblData24h.Select(q, "logTimeStamp ASC");
                 int count = drr.Length;

@@ -756,10 +756,6 @@ namespace AlbeVex
             try
             {
                 bool doSave = false;
-                // Loading a file sets the SQL block first, so data from the file is not written to
-                // the database until the user clears the block in VerifySqlBlocking.
-                cbSqlSrvBlocked.Checked = true;
-                cbSqlSrvBlocked.Enabled = true;
                 if (!Properties.Settings.Default.UseSqlServer)
                 {
                     if (MessageBox.Show("Soll der aktuelle Datensatz gespeichert werden?", "Sicherheitsabfrage", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -784,6 +780,11 @@ namespace AlbeVex
                         if (doSave)
                             OnLogDataSaveToFile(this, null);
                     }
+                    // Loading a file sets the SQL block after that commit, so data from the file is
+                    // not written to the database until the user clears the block in
+                    // VerifySqlBlocking.
+                    cbSqlSrvBlocked.Checked = true;
+                    cbSqlSrvBlocked.Enabled = true;
                     //DataLog löschen
                     cymeRoCtrl.CymeRoDataSet.tblDataLog.Clear();
                     chart.Clear();
@@ -926,9 +927,9 @@ namespace AlbeVex
                 // append each record once; MaxTime advances with every added row, and rows at or
                 // before it are never re-plotted.
                 DateTime upperLimit = chart.MaxTime;
-                // The timestamp is turned into text for the DataTable filter expression, so its
-                // format follows the current culture's DateTime.ToString.
-                string strDateFilter = string.Format("logTimeStamp > '{0}'", upperLimit.ToString());
+                // The timestamp is turned into text for the DataTable filter expression, in the
+                // round-trip format, which keeps the fractions of a second.
+                string strDateFilter = string.Format("logTimeStamp > '{0}'", upperLimit.ToString("o"));
                 DataRow[] upDates = cymeRoCtrl.CymeRoDataSet.tblDataLog.Select(strDateFilter, "logTimeStamp ASC");
 
                 foreach (DataRow aRow in upDates)

@@ -40,7 +40,7 @@ namespace AlbeVex.Tests
 		/// Answers the dialogs a form's load menu opens: message boxes with No, the file dialog with the file.
 		/// After 20 s it ends the form's wait for its load thread, so a load that never finishes fails the test.
 		/// </summary>
-		static Timer Answer(Form form, string file)
+		internal static Timer Answer(Form form, string file)
 		{
 			var dlg = (FileDialog)Get(form, "dlgOpenFile");
 			var timer = new Timer { Interval = 250 };
@@ -100,7 +100,12 @@ namespace AlbeVex.Tests
 			DateTime newest = (DateTime)t.Compute("Max(logTimeStamp)", null);
 			Assert.InRange((DateTime.Now - newest).TotalSeconds, 60, 70);
 			Assert.Equal(newest.AddSeconds(-60 * (rows - 1)), (DateTime)t.Compute("Min(logTimeStamp)", null));
-			Assert.NotEmpty(((CymeRoChart)Get(f, "chart")).Temperature["TVL"].Ppl);
+			var points = ((CymeRoChart)Get(f, "chart")).Temperature["TVL"].Ppl;
+			Assert.NotEmpty(points);
+			// bringing the graphs up to date again plots no record a second time
+			int plotted = points.Count;
+			f.GetType().GetMethod("Update24hGraphs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { true });
+			Assert.Equal(plotted, points.Count);
 			// The fetch is saved at once, named after its newest record.
 			ClearAndLoadBack(f, t, Path.Combine(ctrl.Path24hData, newest.ToString("yyyyMMdd_HHmmss") + "Data24h.xml"), main.mnu24hDataClear, main.mnu24hDataLoadFile);
 		}
@@ -119,6 +124,8 @@ namespace AlbeVex.Tests
 			Assert.True(StandInLine.WaitFor(() => rounds >= 3, 20));
 			active.Checked = false;
 			Assert.Equal(rounds, t.Rows.Count);
+			// each row plotted once, though its stamp carries fractions of a second
+			Assert.Equal(rounds, ((CymeRoChart)Get(f, "chart")).Temperature["TVL"].Ppl.Count);
 			DateTime newest = ((CymeRoChart)Get(f, "chart")).MaxTime;
 			Assert.Equal(t.Compute("Max(logTimeStamp)", null), newest);
 			main.mnuDataLoggingSaveFile.PerformClick();

@@ -135,6 +135,25 @@ namespace AlbeVex.Tests
 			Assert.Empty(messages);
 		}
 
+		// Loading a log file commits the logger's rows that the database lacks first, then blocks the file's rows.
+		[Fact]
+		public void LoadingALogFileCommitsTheCurrentRowsFirst()
+		{
+			Form f = Open(main, "tsBtnLogging_Click", "_fLogging");
+			Func<DataTable, DateTime, DataRow> add = (table, t) =>
+				table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => c.Ordinal == 0 ? t : c.DataType == typeof(bool) ? (object)false : 0.0).ToArray());
+			add(ctrl.CymeRoDataSet.tblDataLog, DateTime.Now);
+			var file = new CymeRoDataSet();
+			add(file.tblDataLog, DateTime.Now.AddDays(-1));
+			string name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "LogData.xml");
+			file.tblDataLog.WriteXml(name);
+			using (ControllerChartsTests.Answer(f, name))
+				main.mnuDataLoggingLoadFile.PerformClick();
+			File.Delete(name);
+			Assert.Equal(1, Count("tblDataLog"));
+			Assert.True(Ticked(f, "cbSqlSrvBlocked"));
+		}
+
 		// A commit with a timestamp that is stored already strips it and stores the rest.
 		[Fact]
 		public void CommitPastAStoredTimestampStoresTheRest()
