@@ -99,13 +99,13 @@ namespace AlbeVex
         try
         {
             Task task = new Task(TaskType.WriteParameter);
-            // Only the write task gets the done handler. Its completion refreshes the controls and
-            // marks them as matching the controller.
-            task.OnDoneEvent += new EventHandler(OnHKUpdateDone);
             cymeRoCtrl.AddTask(task);
 
             // and read them again:
             task = new Task(TaskType.ReadParameter);
+            // Only the read task gets the done handler. Its completion refreshes the controls with
+            // the values read back and marks them as matching the controller.
+            task.OnDoneEvent += new EventHandler(OnHKUpdateDone);
             cymeRoCtrl.AddTask(task);
         }
         catch (Exception excep)

@@ -164,8 +164,16 @@ namespace AlbeVex.Tests
 				day1.Value = -4;
 				day1.DataBindings["Value"].WriteValue();        // as leaving the control does
 				Assert.Equal(Color.Yellow, set.BackColor);
+				DateTime greenAt = default(DateTime);
+				set.BackColorChanged += (s, e) => { if (set.BackColor == Color.LightGreen) greenAt = DateTime.Now; };
 				set.PerformClick();
-				Assert.True(StandInLine.WaitFor(() => set.BackColor == Color.LightGreen, 15));
+				// the click queues the write, then the read back; green shows what that read brought
+				List<Task> queue = Get<List<Task>>(p.Ctrl, "taskQueue");
+				Task readBack;
+				lock (queue)
+					readBack = queue.Last(t => t.Type == TaskType.ReadParameter);
+				Assert.True(StandInLine.WaitFor(() => set.BackColor == Color.LightGreen && readBack.DoneTime != default(DateTime), 15));
+				Assert.True(greenAt >= readBack.DoneTime);
 
 				// Opened again, HK reads the circuits from the controller, not the value held here.
 				hk.Close();
