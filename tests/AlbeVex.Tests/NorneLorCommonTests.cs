@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 using NorneLor.Common;
+using NorneLor.Utilities;
 using Xunit;
 
 namespace AlbeVex.Tests
@@ -22,6 +24,27 @@ namespace AlbeVex.Tests
             var loaded = (TestSettings)SerializableSettings.BinaryLoadSettings(path, typeof(TestSettings));
             Assert.Equal(42, loaded.Value);
             File.Delete(path);
+        }
+
+        // A config file that cannot be written (its folder is missing) still gives and keeps values.
+        [Fact]
+        public void ConfigManagerWithoutAWritableFileKeepsValuesInMemory()
+        {
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "application.config");
+            // each failed write shows a message box
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) => { foreach (Form f in ProgramStartTests.MessageBoxes()) f.DialogResult = DialogResult.OK; };
+            closer.Start();
+            try
+            {
+                var config = new ConfigManager(file);
+                Assert.Equal("a", config.GetValue("k", "a"));
+                Assert.Equal("a", config.GetValue("k", "b"));
+            }
+            finally
+            {
+                closer.Dispose();
+            }
         }
 
         [Fact]

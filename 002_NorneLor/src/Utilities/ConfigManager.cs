@@ -110,8 +110,8 @@ namespace NorneLor.Utilities
         private void initDataSource()
         {
             // If the file is missing or unreadable, a new table with key/value columns is created
-            // and written at once. If that write also fails, only a message box is shown and
-            // dvDataView stays null, so later calls throw.
+            // and written at once. If that write fails, only a message box is shown; the table
+            // is still used in memory.
             dsDataSet = new DataSet();
 
             // Datenquelle laden, falls nicht vorhanden eine neue anlegen
@@ -137,13 +137,13 @@ namespace NorneLor.Utilities
 
                 try
                 {
-                    //speicher es
-                    saveData();
-
                     dvDataView = dsDataSet.Tables[0].DefaultView;
                     dvDataView.AllowEdit = true;
                     dvDataView.AllowDelete = true;
                     dvDataView.AllowNew = true;
+
+                    //speicher es
+                    saveData();
 
                 }
                 catch (Exception ex2)
