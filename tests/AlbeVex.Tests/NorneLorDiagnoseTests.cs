@@ -87,9 +87,15 @@ namespace AlbeVex.Tests
                 form.Show();
                 RichTextBox rtb = form.Controls.OfType<RichTextBox>().Single();
                 Assert.Contains("-E:aus der Datei", rtb.Text);
+                ToolStrip bar = (ToolStrip)form.Controls["toolStrip1"];
+                // the form is online from its start: "enable" cannot be pressed (Mono's PerformClick would
+                // click it disabled too), so each line is shown once
+                ToolStripItem enable = bar.Items["tsbtnDiagEnable"];
+                if (enable.Enabled)
+                    enable.PerformClick();
                 diag.ReportWarning("neu gemeldet");
                 Assert.True(Until(() => rtb.Text.Contains("-W:neu gemeldet")));
-                ToolStrip bar = (ToolStrip)form.Controls["toolStrip1"];
+                Assert.Equal(rtb.Text.IndexOf("neu gemeldet"), rtb.Text.LastIndexOf("neu gemeldet"));
                 ToolStripItem filter = bar.Items["tstxtFilter"];
                 Assert.True(filter.Bounds.Width > 0);
                 filter.Text = "neu";

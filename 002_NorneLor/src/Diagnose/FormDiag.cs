@@ -384,6 +384,8 @@ namespace NorneLor.Diagnose
                 // twice on closing; removing a handler that is no longer attached has no effect.
                 this.FormClosing += new FormClosingEventHandler(FormDiag_FormClosing);
                 FileDiagnose.Instance.OnDiagMessage += new MessageHandler(OnDiagMessage);
+                // The form starts online, so only Disable can be pressed, as after SetDiagOnline.
+                tsbtnDiagEnable.Enabled = false;
             }
             catch (Exception ex)
             {
