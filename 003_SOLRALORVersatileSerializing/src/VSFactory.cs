@@ -2391,21 +2391,55 @@ namespace SOLRALOR.VersatileSerializing
                 et = fieldType.GetElementType();
                 if (fdi.IsByteArray)
                 {
-                    // A byte array's byte count and entity count describe the same thing, so they
-                    // must agree when both are known.
-                    if (exactByteSize != null && entityCount != null)
+                    // A binary byte array's byte count and entity count describe the same thing,
+                    // so they must agree when both are known.
+                    if (exactByteSize != null && entityCount != null && fdi.IsFieldBinary)
                     {
                         if (exactByteSize != entityCount)
                         {
                             return DeserialResult.LengthProblem;
                         }
                     }
-                    int cl = exactByteSize != null ? exactByteSize.Value
-                        : entityCount != null ? entityCount.Value : baAnalyze.Length - offs;
-                    byte[] ba = new byte[cl];
-                    Array.Copy(baAnalyze, offs, ba, 0, cl);
-                    deserObj = ba;
-                    offs = offs + cl;
+                    if (fdi.IsFieldText)
+                    {
+                        // A text byte array holds each byte formatted with FormatMask, without
+                        // separators, so only a mask of one width for all bytes (as "X2") reads back.
+                        DeserialResult dsr = deserializeMember_String(out deserObj, contAttr, fdi, baAnalyze,
+                            ref offs, exactByteSize);
+                        if (dsr != DeserialResult.OK)
+                        {
+                            return dsr;
+                        }
+                        string s = (string)deserObj;
+                        string mask = fdi.AttrFieldText.FormatMask;
+                        CultureInfo ci = contAttr.GetCultureToUse(fdi.AttrFieldText, defaultCulture);
+                        int w = ((byte)0).ToString(mask, ci).Length;
+                        if (w != ((byte)255).ToString(mask, ci).Length || s.Length % w != 0)
+                        {
+                            return DeserialResult.ParseProblem;
+                        }
+                        NumberStyles ns = !string.IsNullOrEmpty(mask)
+                            && mask.StartsWith("X", StringComparison.InvariantCultureIgnoreCase)
+                            ? NumberStyles.HexNumber : NumberStyles.Integer;
+                        byte[] bt = new byte[s.Length / w];
+                        for (int i = 0; i < bt.Length; i++)
+                        {
+                            if (!byte.TryParse(s.Substring(i * w, w), ns, ci, out bt[i]))
+                            {
+                                return DeserialResult.ParseProblem;
+                            }
+                        }
+                        deserObj = bt;
+                    }
+                    else
+                    {
+                        int cl = exactByteSize != null ? exactByteSize.Value
+                            : entityCount != null ? entityCount.Value : baAnalyze.Length - offs;
+                        byte[] ba = new byte[cl];
+                        Array.Copy(baAnalyze, offs, ba, 0, cl);
+                        deserObj = ba;
+                        offs = offs + cl;
+                    }
 
                     if (hasOuterQuotes == false || checkExpectedSeq(baAnalyze, ref offs, qasi.FieldQuoteSeq))
                     {

@@ -47,6 +47,13 @@ namespace AlbeVex.Tests
         [VSSerializableText(300, FixedLen = 2)] public string[] C;
     }
 
+    [VSSerializableContainer(FieldSeparator = ";")]
+    public class VsTextBytes
+    {
+        [VSSerializableText(100, FormatMask = "X2", SeparatorHandling = VSSeparatorHandling.NoUse)] public byte[] Hex;
+        [VSSerializableText(200, FormatMask = "000")] public byte[] Dec;
+    }
+
     [VSSerializableContainer]
     public class VsEndian
     {
@@ -98,6 +105,18 @@ namespace AlbeVex.Tests
             var back = f.DeserializeOne<VsSeparated>(ba, false);
             Assert.Equal(new[] { "ab", "cd" }, back.B);
             Assert.Equal(new[] { "ef", "gh" }, back.C);
+        }
+
+        // A byte array written as text, each byte in the mask's width, reads back as the bytes.
+        [Fact]
+        public void TextByteArraysReadBackTheBytesWritten()
+        {
+            var f = new VSFactory();
+            byte[] ba = f.SerializeToBytes(new VsTextBytes { Hex = new byte[] { 0x0A, 0xFF }, Dec = new byte[] { 7, 200 } });
+            Assert.Equal("0AFF;007200", Encoding.ASCII.GetString(ba));
+            var back = f.DeserializeOne<VsTextBytes>(ba, false);
+            Assert.Equal(new byte[] { 0x0A, 0xFF }, back.Hex);
+            Assert.Equal(new byte[] { 7, 200 }, back.Dec);
         }
 
         [Fact]
