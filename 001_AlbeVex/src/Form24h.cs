@@ -346,12 +346,6 @@ namespace AlbeVex {
 
                 bool saveData = false;
                 
-                // Checking the box before the file is loaded raises VerifySqlBlocking while it is
-                // checked. That handler then does nothing, and the file data is not written to the
-                // database until the user unchecks the box.
-                this.cbSqlSrvBlocked.Checked = true;
-                this.cbSqlSrvBlocked.Enabled = true;
-
                 // The question is asked only in file mode. With SQL Server the current data is
                 // committed through Update24hDataInSqlSrv instead.
                 if (!AlbeVex.Properties.Settings.Default.UseSqlServer) {
@@ -375,6 +369,11 @@ namespace AlbeVex {
                         if (saveData) this.Data24hSaveToFile(this, null);
                     }
 
+                    // Checking the box after that commit, before the file is loaded, raises
+                    // VerifySqlBlocking while it is checked. That handler then does nothing, and
+                    // the file data is not written to the database until the user unchecks the box.
+                    this.cbSqlSrvBlocked.Checked = true;
+                    this.cbSqlSrvBlocked.Enabled = true;
                     
                     this.cymeRoCtrl.CymeRoDataSet.tblData24h.Clear();
                     this.chart.Clear();

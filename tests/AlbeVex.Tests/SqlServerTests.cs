@@ -135,23 +135,26 @@ namespace AlbeVex.Tests
 			Assert.Empty(messages);
 		}
 
-		// Loading a log file commits the logger's rows that the database lacks first, then blocks the file's rows.
+		// Loading a file into the logger or 24h commits the rows the database lacks first, then blocks the file's rows.
 		[Fact]
-		public void LoadingALogFileCommitsTheCurrentRowsFirst()
+		public void LoadingAFileCommitsTheCurrentRowsFirst()
 		{
-			Form f = Open(main, "tsBtnLogging_Click", "_fLogging");
 			Func<DataTable, DateTime, DataRow> add = (table, t) =>
 				table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => c.Ordinal == 0 ? t : c.DataType == typeof(bool) ? (object)false : 0.0).ToArray());
-			add(ctrl.CymeRoDataSet.tblDataLog, DateTime.Now);
-			var file = new CymeRoDataSet();
-			add(file.tblDataLog, DateTime.Now.AddDays(-1));
-			string name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "LogData.xml");
-			file.tblDataLog.WriteXml(name);
-			using (ControllerChartsTests.Answer(f, name))
-				main.mnuDataLoggingLoadFile.PerformClick();
-			File.Delete(name);
-			Assert.Equal(1, Count("tblDataLog"));
-			Assert.True(Ticked(f, "cbSqlSrvBlocked"));
+			foreach (var form in new[] { ("tsBtnLogging_Click", "_fLogging", "tblDataLog", main.mnuDataLoggingLoadFile), ("tsBtn24h_Click", "_f24h", "tblData24h", main.mnu24hDataLoadFile) })
+			{
+				Form f = Open(main, form.Item1, form.Item2);
+				add(ctrl.CymeRoDataSet.Tables[form.Item3], DateTime.Now);
+				var file = new CymeRoDataSet();
+				add(file.Tables[form.Item3], DateTime.Now.AddDays(-1));
+				string name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+				file.Tables[form.Item3].WriteXml(name);
+				using (ControllerChartsTests.Answer(f, name))
+					form.Item4.PerformClick();
+				File.Delete(name);
+				Assert.Equal(1, Count(form.Item3));
+				Assert.True(Ticked(f, "cbSqlSrvBlocked"));
+			}
 		}
 
 		// A commit with a timestamp that is stored already strips it and stores the rest.
