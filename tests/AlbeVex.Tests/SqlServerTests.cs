@@ -82,13 +82,17 @@ namespace AlbeVex.Tests
 			}
 		}
 
-		/// <summary>Rows stamped at the given times (values 0, outputs off), committed to tblData24h and tblDataLog as the program commits them.</summary>
+		/// <summary>A tblData24h or tblDataLog row stamped at the given time (values 0, outputs off).</summary>
+		static void AddRow(DataTable table, DateTime t) =>
+			table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => c.Ordinal == 0 ? t : c.DataType == typeof(bool) ? (object)false : 0.0).ToArray());
+
+		/// <summary>Rows stamped at the given times, committed to tblData24h and tblDataLog as the program commits them.</summary>
 		static void Store(params DateTime[] stamps)
 		{
 			var ds = new CymeRoDataSet();
 			foreach (DataTable table in new DataTable[] { ds.tblData24h, ds.tblDataLog })
 				foreach (DateTime t in stamps)
-					table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => c.Ordinal == 0 ? t : c.DataType == typeof(bool) ? (object)false : 0.0).ToArray());
+					AddRow(table, t);
 			Assert.True((bool)Sql("CommitData24h", ds.tblData24h));
 			Assert.True((bool)Sql("CommitLogData", ds.tblDataLog));
 		}
@@ -139,14 +143,12 @@ namespace AlbeVex.Tests
 		[Fact]
 		public void LoadingAFileCommitsTheCurrentRowsFirst()
 		{
-			Func<DataTable, DateTime, DataRow> add = (table, t) =>
-				table.Rows.Add(table.Columns.Cast<DataColumn>().Select(c => c.Ordinal == 0 ? t : c.DataType == typeof(bool) ? (object)false : 0.0).ToArray());
 			foreach (var form in new[] { ("tsBtnLogging_Click", "_fLogging", "tblDataLog", main.mnuDataLoggingLoadFile), ("tsBtn24h_Click", "_f24h", "tblData24h", main.mnu24hDataLoadFile) })
 			{
 				Form f = Open(main, form.Item1, form.Item2);
-				add(ctrl.CymeRoDataSet.Tables[form.Item3], DateTime.Now);
+				AddRow(ctrl.CymeRoDataSet.Tables[form.Item3], DateTime.Now);
 				var file = new CymeRoDataSet();
-				add(file.Tables[form.Item3], DateTime.Now.AddDays(-1));
+				AddRow(file.Tables[form.Item3], DateTime.Now.AddDays(-1));
 				string name = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
 				file.Tables[form.Item3].WriteXml(name);
 				using (ControllerChartsTests.Answer(f, name))
